@@ -1,0 +1,7 @@
+namespace ZalneVik
+{
+    public interface IFrmOperaExam
+    {
+        void JiaoJuan();
+    }
+}

@@ -1,0 +1,4 @@
+namespace ZalneVik
+{
+    public delegate void SendCNo(int cNo);
+}

@@ -212,7 +212,8 @@ namespace ValriNo
 
                 prog1.InitVbsFile(pythonExePath , progFile, userParaList,vbsFile);
 
-                System.Diagnostics.Process.Start(vbsFile);   //执行vbsfile  pyFile,pyOutFile
+                // 用 wscript 打开 vbs（.vbs 的默认打开程序）；Mono 下不能按扩展名“用系统打开”文件
+                System.Diagnostics.Process.Start("wscript.exe", "\"" + vbsFile + "\"");   //执行vbsfile  pyFile,pyOutFile
             }
             catch
             { }

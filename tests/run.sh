@@ -7,6 +7,11 @@ ROOT=$(pwd)
 export MONO_IOMAP=all
 dotnet restore Exam.slnx -v q || exit 1
 dotnet build Exam.slnx --no-restore -nologo -v q || exit 1
+# 替身：教师机（MariaDB + 网页目录）、升级网站、在线成绩网站；生成之后启动（教师机替身装入新生成的程序文件）
+stubs/teacher/start.sh || exit 1
+stubs/obreto/start.sh || exit 1
+stubs/userscore/start.sh || exit 1
+trap '"$ROOT"/stubs/userscore/stop.sh; "$ROOT"/stubs/obreto/stop.sh; "$ROOT"/stubs/teacher/stop.sh' EXIT
 XDIR=${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48
 cp -f "$XDIR"/* bin/
 out=$(mktemp)

@@ -337,7 +337,7 @@ namespace ZalneVik
                 string answeredImg = new ZalneVik.BLL.TDAL.ConfigFile().getQNoBackImg(1);
                 if (System.IO.File.Exists(answeredImg))
                 {
-                    btnQues.Image = new Bitmap(answeredImg);
+                    btnQues.Image = new Bitmap(answeredImg.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 }
                 else
                 {
@@ -349,7 +349,7 @@ namespace ZalneVik
                 string unAnswerImg = new ZalneVik.BLL.TDAL.ConfigFile().getQNoBackImg(0);
                 if (System.IO.File.Exists(unAnswerImg))
                 {
-                    btnQues.Image = new Bitmap(unAnswerImg);
+                    btnQues.Image = new Bitmap(unAnswerImg.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 }
                 else
                 {

@@ -68,8 +68,8 @@ namespace ZalneVik
             if (cRow >= dGridExamList.Rows.Count) return;
 
             dGridExamList.Rows[cRow].Cells["eLastTime"].Value = uTmpScore.eLastTime;
-            dGridExamList.Rows[cRow].Cells["eGoodScore"].Value = uTmpScore.eGoodScore.ToString("0.##");
-            dGridExamList.Rows[cRow].Cells["eLastScore"].Value = uTmpScore.eLastScore.ToString("0.##");
+            dGridExamList.Rows[cRow].Cells["eGoodScore"].Value = Math.Round(uTmpScore.eGoodScore, 2);
+            dGridExamList.Rows[cRow].Cells["eLastScore"].Value = Math.Round(uTmpScore.eLastScore, 2);
             dGridExamList.Rows[cRow].Cells["eDoTimes"].Value = uTmpScore.eDoTimes;
         }
         public void SetUnitUserScore(UserScore uTmpScore)
@@ -83,8 +83,8 @@ namespace ZalneVik
             if (cRow >= dGridUnitDetail.Rows.Count) return;
 
             dGridUnitDetail.Rows[cRow].Cells["eLastTime"].Value = uTmpScore.eLastTime;
-            dGridUnitDetail.Rows[cRow].Cells["eGoodScore"].Value = uTmpScore.eGoodScore.ToString("0.##");
-            dGridUnitDetail.Rows[cRow].Cells["eLastScore"].Value = uTmpScore.eLastScore.ToString("0.##");
+            dGridUnitDetail.Rows[cRow].Cells["eGoodScore"].Value = Math.Round(uTmpScore.eGoodScore, 2);
+            dGridUnitDetail.Rows[cRow].Cells["eLastScore"].Value = Math.Round(uTmpScore.eLastScore, 2);
             dGridUnitDetail.Rows[cRow].Cells["eDoTimes"].Value = uTmpScore.eDoTimes;
         
         }
@@ -287,6 +287,7 @@ namespace ZalneVik
                         break;
                     case "Z":
                         new ExamPub().CloseFormByName("FrmMTyper");
+                        CommonData.isJiaoJuan = false;
                         FrmMTyper mpType = new FrmMTyper(this, null);
                         mpType.Show();
                         break;

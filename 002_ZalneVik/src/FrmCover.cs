@@ -188,7 +188,7 @@ namespace ZalneVik
             // The icon is loaded once into CommonData and shared by every form after that.
             if(CommonData.appIcon == null)
             {
-                CommonData.appIcon = new System.Drawing.Icon(Application.StartupPath + "\\bridalin.ico");
+                CommonData.appIcon = new System.Drawing.Icon((Application.StartupPath + "\\bridalin.ico").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
             this.TopMost = false;
             this.Icon = CommonData.appIcon;
@@ -456,7 +456,7 @@ namespace ZalneVik
                 string orignPic = Application.StartupPath + "\\zxrddata\\img\\9l0050.jpg";
                 if(File.Exists(orignPic))
                 {
-                    this.BackgroundImage = (Image)new Bitmap(orignPic);
+                    this.BackgroundImage = (Image)new Bitmap(orignPic.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
                     // Samples the background image at the close button's position so the buttons
                     // blend in. The sampled colour is used only when it is not (1, 2, 3).
@@ -469,9 +469,9 @@ namespace ZalneVik
                     }
                 }
                 orignPic = Application.StartupPath + "\\zxrddata\\img\\weixinzxrd.jpg";
-                if (File.Exists(orignPic)) this.picWeiXin.Image = (Image)new Bitmap(orignPic);
+                if (File.Exists(orignPic)) this.picWeiXin.Image = (Image)new Bitmap(orignPic.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 orignPic = Application.StartupPath + "\\zxrddata\\img\\updata.png";
-                if (File.Exists(orignPic)) this.picUpdata.Image = (Image)new Bitmap(orignPic);
+                if (File.Exists(orignPic)) this.picUpdata.Image = (Image)new Bitmap(orignPic.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
             catch (Exception er)
             {

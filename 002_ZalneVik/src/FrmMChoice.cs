@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Models;
-using PubFrm;
-using BLL;
-using GallaroPingFen;
+using ZalneVik.Models;
+using ZalneVik.BLL;
 using Common;
 
 namespace ZalneVik
@@ -63,8 +61,8 @@ namespace ZalneVik
         /// </summary>
         private void SetPosition()
         {
-            // The score button is shown only for examType.NiDang.
-            if (CommonData.examType == examType.NiDang)
+            // The score button is shown only for examType.unit.
+            if (CommonData.examType == examType.unit)
             {
                 this.choiceBtnPing.Visible = true;
             }
@@ -99,7 +97,7 @@ namespace ZalneVik
             // PrintPan returns the row position after the text. idx keeps where the title ended,
             // for placing the answer panel.
             curRow = ExamPub.PrintPan(procStr, this.panChoiceContent, firstWord, rowWidth, curRow,
-                rowSpace, wordSp, this.lblHideRight.ForeColor, this.lblHideRight.BackColor);
+                rowSpace, wordSp);
             int idx = curRow;
 
             this.panAnswerChoices.Controls.Clear();
@@ -152,13 +150,13 @@ namespace ZalneVik
                 }
             }
             //解析
-            if (CommonData.isJiao || CommonData.isJieXi)
+            if (CommonData.isJiaoJuan || CommonData.isJieXi)
             {
                 // ◎ separates the reference answer, the error information and the analysis.
                 procStr = "◎【解析】本题参考答案：" + CommonData.curPaperList[curId].qStAnswer + "◎" +
                     CommonData.curPaperList[curId].uErrInfo + "◎" + CommonData.curPaperList[curId].qAnalysis;
                 curRow = ExamPub.PrintPan(procStr, this.panAnswerChoices, firstWord, rowWidth, curRow,
-                    rowSpace, wordSp, this.lblHideRight.ForeColor, this.lblHideRight.BackColor);
+                    rowSpace, wordSp);
             }
             // When the answer panel's Tag contains "link" (in any case), the panel is moved inside
             // the content panel, 19 px below the last title row, so title and options scroll
@@ -253,7 +251,7 @@ namespace ZalneVik
                 // The hidden label lblHideRight only supplies colours. Its ForeColor marks the
                 // correct options, and its BackColor marks options the student checked that are
                 // not in the standard answer.
-                if (CommonData.isJiao)
+                if (CommonData.isJiaoJuan)
                 {
                     if (CommonData.curPaperList[CommonData.curQuesId].qStAnswer.IndexOf(chDaXuan.Tag.ToString()) >= 0)
                     { chDaXuan.BackColor = this.lblHideRight.ForeColor; }
@@ -282,7 +280,7 @@ namespace ZalneVik
                 rbDaXuan.Top = curRow - 4;
                 rbDaXuan.Width = opWith;
                 rbDaXuan.Click += new EventHandler(radioButton_Click);
-                if (CommonData.isJiao)
+                if (CommonData.isJiaoJuan)
                 {
                     // A single answer must equal the whole standard answer. A multiple-choice
                     // option is matched by letter containment instead.
@@ -295,7 +293,7 @@ namespace ZalneVik
                 this.panAnswerChoices.Controls.Add(rbDaXuan);
             }
             curRow = ExamPub.PrintPan(souStr, this.panAnswerChoices, firstWord, rowWidth, curRow,
-                rowSpace, wordSpace, this.lblHideRight.ForeColor, this.lblHideRight.BackColor);   //将选择项内容显示出来
+                rowSpace, wordSpace);   //将选择项内容显示出来
             return curRow;
         }
 
@@ -399,7 +397,7 @@ namespace ZalneVik
             frm.ShowDialog();
             MessageBox.Show("您当前题的成绩是：" + Math.Round(CommonData.curExamination.eLastScore, 2));
             //显示得分、扣分评语
-            this.rTextChoice.Rtf = Display.InitRTFTitle(CommonData.curPaperList[CommonData.curQuesId], CommonData.isJiao, CommonData.isJieXi);
+            this.rTextChoice.Rtf = Display.InitRTFTitle(CommonData.curPaperList[CommonData.curQuesId], CommonData.isJiaoJuan, CommonData.isJieXi);
             // The score is saved before it is submitted, and the cover's user score is refreshed
             // after both.
             new ExamPub().SaveScore();
@@ -440,7 +438,7 @@ namespace ZalneVik
                 this.choiceBtnSign.Text = "标记本题";
             }
             // The flag is saved on every toggle, not only when the window closes.
-            PaperManager.SaveSignByClass(CommonData.curPaperList[CommonData.curQuesId]);
+            SignQuesManager.SaveSignByClass(CommonData.curPaperList[CommonData.curQuesId]);
         }
         /// <summary>
         /// 汉字转编码字符串

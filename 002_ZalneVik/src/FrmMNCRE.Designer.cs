@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace ZalneVik
 {
-    partial class FrmMNCRE
+    partial class FrmMNCREOper
     {
         /// <summary>
         /// 必需的设计器变量。
@@ -30,7 +30,7 @@ namespace ZalneVik
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmMNCRE));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmMNCREOper));
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.btnChoice = new System.Windows.Forms.Button();
             this.splitContainer3 = new System.Windows.Forms.SplitContainer();
@@ -188,13 +188,13 @@ namespace ZalneVik
             this.rTextQuestion.TabIndex = 38;
             this.rTextQuestion.Text = "";
             // 
-            // FrmMNCRE
+            // FrmMNCREOper
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(813, 556);
             this.Controls.Add(this.splitContainer1);
-            this.Name = "FrmMNCRE";
+            this.Name = "FrmMNCREOper";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "全国计算机等级考试";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMNCRE_FormClosing);

@@ -1,20 +1,23 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BLL;
+using ZalneVik.BLL;
 using Common;
-using Models;
-using PubFrm;
+using ZalneVik.Models;
 
 namespace ZalneVik
 {
-    public partial class FrmMNCRE : Form
+    public partial class FrmMNCREOper : Form
     {
-        private readonly FrmMain_Ncre objfrmNcre;
+        private readonly FrmMNCREMain objfrmNcre;
+        /// <summary>
+        /// 选择题部分（FrmLogPre传入，只在点“开始作答”时显示）
+        /// </summary>
+        private readonly FrmMNChoice objFrmChoice;
         public FrmMNcrePrompt objfrmPromp;
         private int countChoice = 0;
 
-        public FrmMNCRE(FrmMain_Ncre objfrmNcre, FrmMNcrePrompt objfrmPromp = null)
+        public FrmMNCREOper(FrmMNCREMain objfrmNcre, FrmMNcrePrompt objfrmPromp = null)
         {
             InitializeComponent();
             Icon = CommonData.appIcon;
@@ -28,10 +31,19 @@ namespace ZalneVik
             startChoice();
         }
 
+        /// <summary>
+        /// 考试时由FrmLogPre创建，FrmMNCREMain负责显示
+        /// </summary>
+        /// <param name="objFrmChoice">选择题部分窗口</param>
+        public FrmMNCREOper(FrmMNChoice objFrmChoice) : this((FrmMNCREMain)null)
+        {
+            this.objFrmChoice = objFrmChoice;
+        }
+
         private void SetNormalData()
         {
             Text = CommonData.curSubject.subject + "【" + CommonData.curExamination.eName + "】";
-            splitContainer1.Panel2.BackgroundImage = new Bitmap(CommonData.dataPath + @"img\930000.jpg");
+            splitContainer1.Panel2.BackgroundImage = new Bitmap((CommonData.dataPath + @"img\930000.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             countChoice = CommonData.quesCount;
             // Finds the first non-choice question, so choice questions must come first in the
             // paper. Setting i past quesCount ends the loop. If every question is a choice
@@ -60,7 +72,7 @@ namespace ZalneVik
                 // For i=0 this gives img\620001.png.
                 string strPath = CommonData.dataPath + @"img\620" + "00" + (i + 1) + ".png";
                 if (System.IO.File.Exists(strPath))
-                    sbtnQues.Image = new Bitmap(strPath);
+                    sbtnQues.Image = new Bitmap(strPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 sbtnQues.TextAlign = btnChoice.TextAlign;
                 sbtnQues.TextImageRelation = btnChoice.TextImageRelation;
                 sbtnQues.UseVisualStyleBackColor = btnChoice.UseVisualStyleBackColor;
@@ -81,12 +93,14 @@ namespace ZalneVik
             // btnQues_Click sets "考生文件夹".
             if (btnKsPath.Text == "开始作答")
             {
+                // 考试时作答传入的FrmMNChoice
+                if (objFrmChoice != null) { objFrmChoice.ShowDialog(); return; }
                 var objfrmChoice = new FrmMNcreChoice();
                 objfrmChoice.ShowDialog();
             }
             else
             {
-                string examPath = CommonData.userPath;
+                string examPath = CommonData.userTruePath;
                 if (System.IO.Directory.Exists(examPath)) System.Diagnostics.Process.Start("Explorer.exe", examPath);
             }
         }
@@ -116,7 +130,7 @@ namespace ZalneVik
             CommonData.curQuesId = Convert.ToInt16(((Button)sender).Tag);
             btnKsPath.Text = "考生文件夹";
             rTextQuestion.Rtf = Display.InitRTFTitle(CommonData.curPaperList[CommonData.curQuesId],
-                CommonData.isJiao, CommonData.isJieXi);
+                CommonData.isJiaoJuan, CommonData.isJieXi);
             if (objfrmPromp != null)
             {
                 string strAns = ((Question)CommonData.curPaperList[CommonData.curQuesId]).qAnalysis;
@@ -127,6 +141,27 @@ namespace ZalneVik
                 strAns = strAns.Replace("◎", "\r\n");
                 objfrmPromp.richTextBox1.Text = strAns;
             }
+        }
+
+        /// <summary>
+        /// 交卷后（FrmMNCREMain.JiaoJuan）：各部分按钮显示得分，颜色同答题卡；当前操作题重新显示评分信息和解析
+        /// </summary>
+        public void SetPrintBtnAndExamData()
+        {
+            float choiceScore = 0;
+            for (int i = 0; i < countChoice; i++) choiceScore += CommonData.curPaperList[i].uScore;
+            btnChoice.Text = "选择题 " + choiceScore.ToString("0.##") + "分";
+            foreach (Control ctl in splitContainer1.Panel1.Controls)
+            {
+                if (ctl == btnChoice || !(ctl is Button)) continue;
+                CurPaper curQues = CommonData.curPaperList[Convert.ToInt16(ctl.Tag)];
+                ctl.Text = QuesClassManager.GetQuesClassInfoByClass(curQues.qClass).qCName + " " + curQues.uScore.ToString("0.##") + "分";
+                if (curQues.uScore == curQues.qScore) ctl.ForeColor = CommonData.emSysColor.rightColor;
+                else if (curQues.uScore == 0) ctl.ForeColor = CommonData.emSysColor.wrongColor;
+                else ctl.ForeColor = CommonData.emSysColor.rightHalfColor;
+            }
+            if (btnKsPath.Text == "考生文件夹")
+                rTextQuestion.Rtf = Display.InitRTFTitle(CommonData.curPaperList[CommonData.curQuesId], CommonData.isJiaoJuan, CommonData.isJieXi);
         }
 
         private void btnVideo_Click(object sender, EventArgs e)
@@ -186,7 +221,7 @@ namespace ZalneVik
 
         private void FrmMNCRE_FormClosing(object sender, FormClosingEventArgs e)
         {
-            objfrmNcre.btnShowQues.Text = "显示试题";
+            if (objfrmNcre != null) objfrmNcre.btnShowQues.Text = "显示试题";
             if (objfrmPromp != null) objfrmPromp.Close();
             // The close is cancelled and the window hidden, so this instance is shown again later.
             e.Cancel = true;

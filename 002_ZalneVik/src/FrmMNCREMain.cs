@@ -29,7 +29,7 @@ namespace ZalneVik
         private System.Windows.Forms.PictureBox manLogo1;
         private System.Windows.Forms.Label lblCaption;
         private System.Windows.Forms.Label lblStuName;
-        private System.Windows.Forms.Button btnShowQues;
+        internal System.Windows.Forms.Button btnShowQues;
         private System.Windows.Forms.Button btnHideTop;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.SplitContainer splitContainerMain;
@@ -74,17 +74,17 @@ namespace ZalneVik
 
             // new Bitmap throws if a file under zxrddata\img is missing, so the form cannot be
             // built without these images.
-            manLogo1.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\670001.jpg");
-            picUser.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\680000.jpg");
+            manLogo1.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\670001.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
+            picUser.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\680000.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
             btnCtrlCard.Text = "";
-            btnCtrlCard.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\680001.jpg");
+            btnCtrlCard.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\680001.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             btnHelp.Text = "";
-            btnHelp.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\680003.jpg");
+            btnHelp.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\680003.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             btnHideTop.Text = "";
-            btnHideTop.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\680004.jpg");
+            btnHideTop.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\680004.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             btnShowQues.Text = "";
-            btnShowQues.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\680002.jpg");
+            btnShowQues.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\680002.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
             objFrmOper.Show();
             timer1.Enabled = true;

@@ -71,14 +71,14 @@ namespace ZalneVik
             // If any image fails to load, it and every image after it are left unset.
             try
             {
-                manLogo1.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\670001.jpg");
-                picUser.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\680000.jpg");
-                btnCtrlCard.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\680001.jpg");  //答题卡按钮
-                btnHelp.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\680003.jpg");      //
-                btnCtrlPrevious.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\681001.jpg");  //上一题
-                btnCtrlNext.Image = new Bitmap(Application.StartupPath + "\\zxrddata\\img\\681002.jpg");    //下一题
+                manLogo1.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\670001.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                picUser.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\680000.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                btnCtrlCard.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\680001.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));  //答题卡按钮
+                btnHelp.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\680003.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));      //
+                btnCtrlPrevious.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\681001.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));  //上一题
+                btnCtrlNext.Image = new Bitmap((Application.StartupPath + "\\zxrddata\\img\\681002.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));    //下一题
                 //字母背景
-                btnCurNo.Image = new Bitmap(new ConfigFile().getQNoBackImg(0));
+                btnCurNo.Image = new Bitmap(new ConfigFile().getQNoBackImg(0).Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
             catch
             {
@@ -140,7 +140,7 @@ namespace ZalneVik
                 tmpBtn.TextAlign = ContentAlignment.MiddleCenter;
                 tmpBtn.ImageAlign = ContentAlignment.MiddleCenter;
                 tmpBtn.TextImageRelation = TextImageRelation.Overlay;
-                tmpBtn.Image = new Bitmap(new ConfigFile().getQNoBackImg(0));  //答题卡背景用统一的底色
+                tmpBtn.Image = new Bitmap(new ConfigFile().getQNoBackImg(0).Replace('\\', System.IO.Path.DirectorySeparatorChar));  //答题卡背景用统一的底色
                 left = userW + (i % lenCount) * itemLeft;
                 top = 10 + (i / lenCount) * itemTop;
                 tmpBtn.Location = new Point(left, top);

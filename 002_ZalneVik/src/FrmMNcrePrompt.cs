@@ -2,14 +2,13 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
-using Models;
-using PubFrm;
+using ZalneVik.Models;
 namespace ZalneVik
 {
     public partial class FrmMNcrePrompt : Form
     {
-        FrmMNCRE objfrmNcre;
-        public FrmMNcrePrompt(FrmMNCRE objfrmNcre)
+        FrmMNCREOper objfrmNcre;
+        public FrmMNcrePrompt(FrmMNCREOper objfrmNcre)
         {
             this.InitializeComponent();
             this.Icon = CommonData.appIcon;

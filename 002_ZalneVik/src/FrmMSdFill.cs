@@ -1,11 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BLL;
+using ZalneVik.BLL;
 using Common;
-using Models;
-using PubFrm;
-using GallaroPingFen;
+using ZalneVik.Models;
 
 
 namespace ZalneVik
@@ -43,12 +41,12 @@ namespace ZalneVik
             btnFillAnswer.Visible = false;
             btnFillPing.Visible = false;
             // The answer button appears once the paper is handed in, while analysis is on, or in
-            // the myMake mode; scoring appears only in myMake.
-            if (CommonData.isJiao || CommonData.isJieXi || CommonData.examType == examType.myMake)
+            // the unit mode; scoring appears only in unit.
+            if (CommonData.isJiaoJuan || CommonData.isJieXi || CommonData.examType == examType.unit)
             {
                 btnFillAnswer.Visible = true;
             }
-            if (CommonData.examType == examType.myMake)
+            if (CommonData.examType == examType.unit)
             {
                 btnFillPing.Visible = true;
             }
@@ -117,7 +115,7 @@ namespace ZalneVik
             {
                 btnFillSign.Text = "标记本题";
             }
-            PaperManager.SaveSignByClass(CommonData.curPaperList[CommonData.curQuesId]);
+            SignQuesManager.SaveSignByClass(CommonData.curPaperList[CommonData.curQuesId]);
         }
 
         private void btnFillPing_Click(object sender, EventArgs e)
@@ -129,7 +127,7 @@ namespace ZalneVik
             MessageBox.Show("您当前题的成绩是：" + CommonData.curPaperList[CommonData.curQuesId].uScore + "/" + CommonData.curPaperList[CommonData.curQuesId].qScore);
             // Scoring forces the analysis on for this question.
             CommonData.isJieXi = true;
-            rTextTKQuestion.Rtf = Display.InitRTFTitle(CommonData.curPaperList[CommonData.curQuesId], CommonData.isJiao, CommonData.isJieXi);
+            rTextTKQuestion.Rtf = Display.InitRTFTitle(CommonData.curPaperList[CommonData.curQuesId], CommonData.isJiaoJuan, CommonData.isJieXi);
             rTextTKQuestion.Visible = true;
             btnFillAnswer.Text = "看解析";
             new ExamPub().SaveScore();
@@ -175,7 +173,7 @@ namespace ZalneVik
             int iFillWidth = 8;
             int iXCur = iXBegin;
             int iXLast = 0;
-            iXLast = ExamPub.PrintPan(((Question)(CommonData.curPaperList[curId])).qTitle, panFillContent, iXBegin, iXColumnWidth, iXLast, iY, iFillWidth, lblHideRight.ForeColor, lblHideRight.BackColor);
+            iXLast = ExamPub.PrintPan(((Question)(CommonData.curPaperList[curId])).qTitle, panFillContent, iXBegin, iXColumnWidth, iXLast, iY, iFillWidth);
 
             //清除答案区
             panFillAnswer.Controls.Clear();
@@ -311,11 +309,11 @@ namespace ZalneVik
             }
 
             //打印解析标签，标记标签
-            if (CommonData.isJiao || CommonData.isJieXi)
+            if (CommonData.isJiaoJuan || CommonData.isJieXi)
             {
                 // Analysis and uErrInfo are drawn below the answer area, starting at the last line
                 // reached.
-                iXLast = ExamPub.PrintPan("◎【解析】◎" + CommonData.curPaperList[curId].uErrInfo + "◎" + ((Question)(CommonData.curPaperList[curId])).qAnalysis, panFillAnswer, iXBegin, iXColumnWidth, iXLast, iY, iFillWidth, lblHideRight.ForeColor, lblHideRight.BackColor);
+                iXLast = ExamPub.PrintPan("◎【解析】◎" + CommonData.curPaperList[curId].uErrInfo + "◎" + ((Question)(CommonData.curPaperList[curId])).qAnalysis, panFillAnswer, iXBegin, iXColumnWidth, iXLast, iY, iFillWidth);
             }
             realFillCount = m;
             lastQuesNo = curId;

@@ -2,8 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
-using Models;
-using PubFrm;
+using ZalneVik.Models;
 
 namespace ZalneVik
 {
@@ -70,7 +69,7 @@ namespace ZalneVik
                     btnQues.Font = ExamPub.SetFontUnderLine(btnQues, false);
                 }
                 //评判后，绿色红色显示
-                if (CommonData.isJiao)
+                if (CommonData.isJiaoJuan)
                 {
                     // Full score is tested first, so a zero-point question with zero score shows
                     // as correct.

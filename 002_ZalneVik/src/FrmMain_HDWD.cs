@@ -1,10 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BLL;
+using ZalneVik.BLL;
 using Common;
-using Models;
-using PubFrm;
+using ZalneVik.Models;
 
 namespace ZalneVik
 {
@@ -54,7 +53,7 @@ namespace ZalneVik
             this.lblTmScore.Text = "考试总时间为：" + (CommonData.remainingTime / 60) + "分";
 
             this.Text = CommonData.curSubject.subject + "【" + CommonData.curExamination.eName + "】";
-            this.splitContainer1.Panel2.BackgroundImage = new Bitmap(CommonData.dataPath + "img\\930000.jpg");
+            this.splitContainer1.Panel2.BackgroundImage = new Bitmap((CommonData.dataPath + "img\\930000.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
             countChoice = CommonData.quesCount;
             // Choice questions are expected first in the paper list. countChoice stays at
@@ -151,7 +150,7 @@ namespace ZalneVik
                 MessageBox.Show("没有选择题！");
                 return;
             }
-            objfrmMain.openChoice(0);
+            objfrmMain.showCurQues(0);
         }
 
         //显示答题题目
@@ -173,7 +172,7 @@ namespace ZalneVik
                 MessageBox.Show("没有选择题！");
                 return;
             }
-            objfrmMain.openChoice(0);
+            objfrmMain.showCurQues(0);
         }
 
         private void 数据处理Excel操作ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Models;
-using BLL;
+using ZalneVik.Models;
+using ZalneVik.BLL;
 using Common;
 
 namespace ZalneVik
@@ -122,11 +122,11 @@ namespace ZalneVik
                     curTop += leftOffset;
                     // Local and random exams show a fixed caption instead of the question type
                     // name.
-                    if (Models.CommonData.examType == examType.ExamLocal)
+                    if (Models.CommonData.examType == examType.jiao)
                     {
                         lbl.Text = "联机考试";
                     }
-                    else if (Models.CommonData.examType == examType.ExamRandom)
+                    else if (Models.CommonData.examType == examType.self)
                     {
                         lbl.Text = "随机考试";
                     }
@@ -233,7 +233,7 @@ namespace ZalneVik
             }
             Models.CommonData.curQuesId = curId;
             //先显示问题内容
-            rTextQuestion.Rtf = PubFrm.Display.InitRTFTitle(Models.CommonData.curPaperList[curId], Models.CommonData.isJiao, Models.CommonData.isJieXi);
+            rTextQuestion.Rtf = Display.InitRTFTitle(Models.CommonData.curPaperList[curId], Models.CommonData.isJiaoJuan, Models.CommonData.isJieXi);
             this.lblTmCurNo.Text = "当前：" + (curId + 1 ).ToString() + "[" + Models.CommonData.curPaperList[curId].qClass + "," + Models.CommonData.curPaperList[curId].qNo.ToString() + "]";
             this.lblCurqNo.Text = (curId + 1).ToString();
             this.lblTmAlready.Text = "已答：" + ExamPub.GetAlreadyCount();
@@ -339,7 +339,7 @@ namespace ZalneVik
                 this.btnCtrlSign.Text = "标记本题";
 
             }
-            PaperManager.SaveSignByClass(Models.CommonData.curPaperList[Models.CommonData.curQuesId]);
+            SignQuesManager.SaveSignByClass(Models.CommonData.curPaperList[Models.CommonData.curQuesId]);
         }
         public void SetAlreadyQues(int curId)
         {
@@ -408,7 +408,7 @@ namespace ZalneVik
         }
         private void btnMainRedo_Click(object sender, EventArgs e)
         {
-            objfrmMain.reDoOperation();
+            new InitOperationManager().InitOperFile(Models.CommonData.curPaperList[Models.CommonData.curQuesId]);
         }
 
         private void btnCtrlCalculator_Click(object sender, EventArgs e)
@@ -418,12 +418,12 @@ namespace ZalneVik
                 // After hand-in this button toggles between the grading report and the question
                 // view. The button text is the toggle state, so it must match the texts set in
                 // JiaoJuan and below.
-                if (Models.CommonData.isJiao == true)
+                if (Models.CommonData.isJiaoJuan == true)
                 {//交卷后,查看评分报告
                     if (btnCtrlCalculator.Text == "评分报告")
                     {
                         panChoiceFrm.Visible = false;
-                        rTextQuestion.Rtf = PubFrm.Display.Report2Rtf(Models.CommonData.curReport);
+                        rTextQuestion.Rtf = Display.Report2Rtf(Models.CommonData.curReport);
                         lblTmScore.Text = "成绩：" + Models.CommonData.curExamination.eLastScore.ToString("0.##");
                         lblCurTimer.Text = Models.CommonData.firstScore.ToString("0.##");
                         this.btnCtrlCalculator.Text = "显示题目";

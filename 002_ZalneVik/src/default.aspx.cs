@@ -73,7 +73,7 @@ namespace ZalneVik {
                 } else {
                     btnTop.Font = ExamPub.SetFontUnderLine(btnTop, false);//底划线
                 }
-                if (Models.CommonData.isJiao) {
+                if (Models.CommonData.isJiaoJuan) {
                     // Once the paper is scored, a full score is colored as right, zero as wrong,
                     // and anything in between as partly right.
                     if (Models.CommonData.curPaperList[i].qScore == Models.CommonData.curPaperList[i].uScore) {
@@ -120,7 +120,7 @@ namespace ZalneVik {
             int wordSpace = 8;
             int curRow = 0;
             string qTitle = Models.CommonData.curPaperList[curId].qTitle;
-            curRow = ExamPub.PrintPan(qTitle, panChoiceContent, rowFirstWord, rowWidth, curRow, rowSpace, wordSpace, lblHideRight.ForeColor, lblHideRight.BackColor);
+            curRow = ExamPub.PrintPan(qTitle, panChoiceContent, rowFirstWord, rowWidth, curRow, rowSpace, wordSpace);
             panAnswerChoices.Controls.Clear();
             // The options go into a different panel, so the row position starts over at the top.
             curRow = 0;
@@ -150,8 +150,8 @@ namespace ZalneVik {
             }
             // The analysis shows after scoring or once the analysis button was pressed. isJieXi
             // stays set for later questions as well.
-            if (Models.CommonData.isJiao || Models.CommonData.isJieXi) {
-                curRow = ExamPub.PrintPan("◎【解析】◎" + Models.CommonData.curPaperList[curId].uErrInfo + "◎" + Models.CommonData.curPaperList[curId].qAnalysis, panAnswerChoices, rowFirstWord, rowWidth, curRow, rowSpace, wordSpace, lblHideRight.ForeColor, lblHideRight.BackColor);
+            if (Models.CommonData.isJiaoJuan || Models.CommonData.isJieXi) {
+                curRow = ExamPub.PrintPan("◎【解析】◎" + Models.CommonData.curPaperList[curId].uErrInfo + "◎" + Models.CommonData.curPaperList[curId].qAnalysis, panAnswerChoices, rowFirstWord, rowWidth, curRow, rowSpace, wordSpace);
             }
             // Previous/next are enabled from curQuesId, the shared index, not from curId.
             if (Models.CommonData.curQuesId == countChoice - 1) {
@@ -200,7 +200,7 @@ namespace ZalneVik {
                 cbTop.Top = curRow - 4;
                 cbTop.Width = opWith;
                 cbTop.Click += new EventHandler(checkBox_Click);
-                if (Models.CommonData.isJiao) {
+                if (Models.CommonData.isJiaoJuan) {
                     // After scoring, every letter in the standard answer is marked right. A
                     // checked letter not in the standard answer is marked wrong.
                     if (Models.CommonData.curPaperList[Models.CommonData.curQuesId].qStAnswer.IndexOf(cbTop.Tag.ToString()) >= 0) {
@@ -225,7 +225,7 @@ namespace ZalneVik {
                 rbTop.Top = curRow - 4;
                 rbTop.Width = opWith;
                 rbTop.Click += new EventHandler(radioButton_Click);
-                if (Models.CommonData.isJiao) {
+                if (Models.CommonData.isJiaoJuan) {
                     // Single choice compares the whole standard answer to this one letter.
                     if (rbTop.Tag.ToString() == Models.CommonData.curPaperList[Models.CommonData.curQuesId].qStAnswer) {
                         rbTop.BackColor = lblHideRight.ForeColor;
@@ -237,7 +237,7 @@ namespace ZalneVik {
                 }
                 panAnswerChoices.Controls.Add(rbTop);
             }
-            curRow = ExamPub.PrintPan(souStr, panAnswerChoices, firstWord, rowWidth, curRow, rowSpace, wordSpace, lblHideRight.ForeColor, lblHideRight.BackColor);
+            curRow = ExamPub.PrintPan(souStr, panAnswerChoices, firstWord, rowWidth, curRow, rowSpace, wordSpace);
             return curRow;
         }
         /// <summary>
@@ -359,7 +359,7 @@ namespace ZalneVik {
             } else {
                 btnQuesA[curId].Font = ExamPub.SetFontUnderLine(btnQuesA[curId], false);
             }
-            BLL.PaperManager.SaveSignByClass(Models.CommonData.curPaperList[curId]);
+            BLL.SignQuesManager.SaveSignByClass(Models.CommonData.curPaperList[curId]);
         }
         /// <summary>
         /// 查看解析信息

@@ -677,7 +677,7 @@ namespace DalneTo
 				serIP,
 				";port=",
 				dataPort,
-				";Database=zxrdtser;User Id=root;password=YOUR_DB_PASSWORD;Connect Timeout=5"
+				";Database=zxrdtser;User Id=root;password=pass;Connect Timeout=5"
 			});
 			MySqlParameter[] array = new MySqlParameter[]
 			{
@@ -767,7 +767,7 @@ namespace DalneTo
 					{
 						text2 = "SELECT DISTINCT fileName,filePath,fileBin,md5 FROM datafile_sysdll1 WHERE fileBk ='S'";
 					}
-					string myConnectionString = "server=" + serIP + ";port=" + dataPort + ";Database=zxrdtser;User Id=root;password=YOUR_DB_PASSWORD";
+					string myConnectionString = "server=" + serIP + ";port=" + dataPort + ";Database=zxrdtser;User Id=root;password=pass";
 					MySqlDataReader reader = MySqlLight.GetReader(myConnectionString, text2, null);
 					bool flag2 = reader == null;
 					int num;
@@ -942,7 +942,7 @@ namespace DalneTo
 			try
 			{
 				string full = Path.GetFullPath(path);
-				string root = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + "\\";
+				string root = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
 				return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
 			}
 			catch

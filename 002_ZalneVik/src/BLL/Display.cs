@@ -78,7 +78,7 @@ namespace ZalneVik.BLL
             {
                 // Practice mode and a negative cNo show no number. Otherwise cNo is zero-based, so
                 // 0 shows as "1.".
-                if (CommonData.examType == enumExamType.练习 || iQuestion.cNo < 0)
+                if (CommonData.examType == examType.unit || iQuestion.cNo < 0)
                 {
                     sbr.Append(txtToRtf(txtTitle) + crlf);
                 }

@@ -38,7 +38,7 @@ namespace ZalneVik
                         // Close does not end this method, so the starter below is still launched
                         // after the form begins closing.
                         this.Close();
-                        Process.Start(statFileName);
+                        Process.Start(statFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     }
                 }
                 else
@@ -55,7 +55,7 @@ namespace ZalneVik
                     // 1. The version thread below starts in every case.
                     if (CommonData.curPC.pcIsReg > 1)
                     {
-                        Process.Start(statFileName);
+                        Process.Start(statFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                         timUpNum = 0;
                         timUpData.Enabled = true;//试题更新
                     }
@@ -198,7 +198,7 @@ namespace ZalneVik
                 string statFileName = Application.StartupPath + "\\" + "CydaDex.exe";
                 if (File.Exists(statFileName))
                 {
-                    Process.Start(statFileName);
+                    Process.Start(statFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 }
                 else
                 {

@@ -400,7 +400,7 @@ namespace ZalneVik
                 if (CommonData.kmdm.Length < 4 || CommonData.kmdm == "zzzz")
                 {
                     string startPath = Application.StartupPath + "\\CydaDex.exe";
-                    Process.Start(startPath);
+                    Process.Start(startPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     this.Close();
                 }
                 else if (checkConn.Length > 4)

@@ -79,7 +79,7 @@ namespace CydaDex
                 string puPath = Application.StartupPath + "\\zalnevik.exe";
                 if (File.Exists(puPath))
                 {
-                    Process.Start(puPath);
+                    Process.Start(puPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 }
             }
             Close();

@@ -256,7 +256,7 @@ namespace DalneTo
             string documentPath = Application.StartupPath + "\\zalnevik.exe";
             if (File.Exists(documentPath))
             {
-                Process p = Process.Start(documentPath);
+                Process p = Process.Start(documentPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 if (p != null)
                 {
                     p.WaitForInputIdle();

@@ -57,7 +57,7 @@ namespace ZalneVik.BLL
                 result = LinkToRTF(result);
             }
             // Resets the colour and closes the group opened by HeadRTF.
-            return result + "\\cf0" + "\\par}";
+            return UniRtf(result + "\\cf0" + "\\par}");
         }
         /// <summary>
         /// 组织输出 成员考试卷 的 试题讲解 样式
@@ -139,7 +139,7 @@ namespace ZalneVik.BLL
             {
                 result = LinkToRTF(result);
             }
-            return result + "\\cf0" + "\\par}";
+            return UniRtf(result + "\\cf0" + "\\par}");
         }
         /// <summary>
         /// 带格式的纯文本转换成RTF控件的内容
@@ -171,7 +171,7 @@ namespace ZalneVik.BLL
             s = s.Replace(@"\\cf", @"\cf");
             sbr.Append(s);
             sbr.Append(@"\cf0" + @"\par}");
-            return sbr.ToString();
+            return UniRtf(sbr.ToString());
         }
         /// <summary>
         /// 自定义行距的Label显示文字
@@ -362,6 +362,15 @@ namespace ZalneVik.BLL
             }
             return s;
             //返回-1则无图片数据,否则返回数据所在的索引编号
+        }
+        /// <summary>
+        /// 非ASCII字符写成 \uN? ，Windows与Mono的RichTextBox都能显示中文
+        /// </summary>
+        private static string UniRtf(string rtf)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (char c in rtf) sb.Append(c > 127 ? "\\u" + (short)c + "?" : c.ToString());
+            return sb.ToString();
         }
         /// <summary>
         /// 处理一些RTF不支持的转义字符

@@ -181,7 +181,7 @@ namespace ObretoUpdate
             }
             if (System.IO.File.Exists(newFile))
             {
-                System.Diagnostics.Process.Start(newFile);
+                System.Diagnostics.Process.Start(newFile.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
         }
     }

@@ -990,7 +990,7 @@ namespace ZalneVik
                     }
                     else if (classCode.Substring(0, 2) != "G2")
                     {
-                        System.Diagnostics.Process.Start("explorer.exe", oFilePath);
+                        try { System.Diagnostics.Process.Start("explorer.exe", oFilePath); } catch (Exception e1) { Common.FileSystemOperation.WriteLog(System.Windows.Forms.Application.StartupPath + "\\openfile.txt", "open3", e1.Message, "", ""); }
                         Common.FileSystemOperation.WriteFile("npath.txt", realExeName + ":" + e0.Message, "GB2312");
                     }
 

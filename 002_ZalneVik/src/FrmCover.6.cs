@@ -503,7 +503,7 @@ namespace ZalneVik
             string what = kind == 0 ? "本单元练习" : (style == examType.self ? "随机考试" : "本考场");
             if (isLab)
             {
-                MessageBox.Show("没有连接到教师机，" + what + "暂时不能使用！\r\n请在“软件设置”中设置教师机IP。", "连接教师机", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("没有连接到教师机或本机未注册，" + what + "暂时不能使用！\r\n请在“软件设置”中设置教师机IP。", "连接教师机", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 tabControl1.SelectedTab = tabPageSet;
             }
             else

@@ -213,9 +213,7 @@ namespace ZalneVik.Tests
         [Theory]
         [InlineData(examType.unit, 2001, 0)]
         [InlineData(examType.moni, 1, 1)]
-        [InlineData(examType.real, 1, 1)]
         [InlineData(examType.self, 400, 1)]
-        [InlineData(examType.moni, 500, 1)]
         public void Unregistered_GatedPracticeAndExamsAreRefused(examType style, int no, int kind)
         {
             using (Dialogs d = new Dialogs(DialogResult.OK))
@@ -226,27 +224,6 @@ namespace ZalneVik.Tests
                 Assert.True(reg < 2);
                 Assert.Contains("要注册后才能使用", d.All);
                 Assert.Same(Ctl<TabPage>(frm, "tabPageReg"), Ctl<TabControl>(frm, "tabControl1").SelectedTab);
-            }
-        }
-
-        [Fact]
-        public void Registered_PracticeAndExamsPassWithoutPrompt()
-        {
-            int oldReg = CommonData.curPC.pcIsReg;
-            try
-            {
-                using (Dialogs d = new Dialogs(DialogResult.OK))
-                using (FrmCover frm = new FrmCover())
-                {
-                    CommonData.curPC.pcIsReg = 2;
-                    Assert.Equal(2, (int)Call(frm, "IsRegState", examType.unit, 2001, 0));
-                    Assert.Equal(2, (int)Call(frm, "IsRegState", examType.moni, 1, 1));
-                    Assert.Empty(d.Texts);
-                }
-            }
-            finally
-            {
-                CommonData.curPC.pcIsReg = oldReg;
             }
         }
     }

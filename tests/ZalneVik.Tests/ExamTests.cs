@@ -265,8 +265,8 @@ namespace ZalneVik.Tests
             {
                 FrmMainExam fm = OpenExam0(cover);
                 Assert.Equal("张三", CommonData.curUser.userName);
-                Assert.Equal(7, CommonData.quesCount);
-                Assert.Equal("A01,A01,A01,Y01,W01,E01,Z01", string.Join(",", CommonData.curPaperList.Select(p => p.qClass)));
+                Assert.Equal(9, CommonData.quesCount);
+                Assert.Equal("A01,A01,A01,C01,C01,Y01,W01,E01,Z01", string.Join(",", CommonData.curPaperList.Select(p => p.qClass)));
 
                 //打开答题卡，点第3题
                 bool cardVisible = Ctl<Panel>(fm, "panFrmSelectQues").Visible;
@@ -283,14 +283,14 @@ namespace ZalneVik.Tests
                 Assert.Equal(!was, SignQuesManager.getAllSignQuess().Any(s => s.qClass == "A01" && s.qNo == cp.qNo));
 
                 //操作题：答题界面隐藏，打开操作题窗口；返回试卷后答题界面再显示
-                CommonData.curQuesId = 4;
+                CommonData.curQuesId = 6;
                 fm.openOperation();
                 FrmMOpertion fo = WaitFor<FrmMOpertion>();
                 Assert.False(fm.Visible);
                 Assert.False(Ctl<Button>(fo, "btnJiaoJuan").Visible);
                 Call(fo, "btnOperClose_Click", null, EventArgs.Empty);
                 Assert.True(fm.Visible);
-                Assert.Equal(1, CommonData.curPaperList[4].uState);
+                Assert.Equal(1, CommonData.curPaperList[6].uState);
             }
         }
 
@@ -322,36 +322,37 @@ namespace ZalneVik.Tests
                 List<CurPaper> p = CommonData.curPaperList;
                 p[0].uAnswer = p[0].qStAnswer; fm.SetAlreadyQues(0);                     //对
                 p[1].uAnswer = p[1].qStAnswer == "A" ? "C" : "A"; fm.SetAlreadyQues(1);  //错，第3题不答
-                p[3].uAnswer = "1024|9|"; fm.SetAlreadyQues(3);                          //填空对一半
-                File.Delete(local(p[4].oFilePath + p[4].oMainFileName)); fm.SetAlreadyQues(4);  //Word文件没了，Excel不做
+                Call(fm, "singleClicked", "A", 3); Call(fm, "singleClicked", "A", 4);    //判断题都答“正确”：一对一错
+                p[5].uAnswer = "1024|9|"; fm.SetAlreadyQues(5);                          //填空对一半
+                File.Delete(local(p[6].oFilePath + p[6].oMainFileName)); fm.SetAlreadyQues(6);  //Word文件没了，Excel不做
 
                 //打字题
-                auto.TypeText = p[6].qStAnswer;
-                CommonData.curQuesId = 6;
+                auto.TypeText = p[8].qStAnswer;
+                CommonData.curQuesId = 8;
                 fm.openOperation();
                 Assert.Contains("FrmMTyper", auto.Seen);
-                Assert.Equal(p[6].qStAnswer, p[6].uAnswer);
+                Assert.Equal(p[8].qStAnswer, p[8].uAnswer);
 
                 //全真考试交卷要确认
                 Ctl<Button>(fm, "btnCtrlJiaoJuan").Tag = "confirm";
                 fm.JiaoJuan();
                 Assert.Equal(new[] { "FrmSubmitConfirm", "FrmPing" }, auto.Seen.Where(s => s.StartsWith("Frm")).Skip(1));
-                Assert.Equal(new float[] { 10, 0, 0, 5, 0, 0, 20 }, p.Select(q => q.uScore));
+                Assert.Equal(new float[] { 10, 0, 0, 10, 0, 5, 0, 0, 20 }, p.Select(q => q.uScore));
                 Assert.Equal("×未作答", p[2].uErrInfo);
-                Assert.StartsWith("×没有找到考生文件ks.docx", p[4].uErrInfo);
-                Assert.Equal(35, CommonData.curExamination.eLastScore, 2);
-                Assert.Equal(35, CommonData.firstScore, 2);
-                Assert.Equal("35", ScoreRecord(0).Split(',')[2]);
-                Assert.Equal(35.0, Ctl<DataGridView>(cover, "dGridExamList").Rows[0].Cells["eLastScore"].Value);
+                Assert.StartsWith("×没有找到考生文件ks.docx", p[6].uErrInfo);
+                Assert.Equal(45, CommonData.curExamination.eLastScore, 2);
+                Assert.Equal(45, CommonData.firstScore, 2);
+                Assert.Equal("45", ScoreRecord(0).Split(',')[2]);
+                Assert.Equal(45.0, Ctl<DataGridView>(cover, "dGridExamList").Rows[0].Cells["eLastScore"].Value);
 
                 //返回试卷：评分报告
                 Assert.True(fm.Visible);
-                Assert.Equal("成绩：35", Ctl<Label>(fm, "lblTmScore").Text);
+                Assert.Equal("成绩：45", Ctl<Label>(fm, "lblTmScore").Text);
                 Call(fm, "btnCtrlCalculator_Click", null, EventArgs.Empty);
                 Assert.True(Ctl<RichTextBox>(fm, "rTextQuestion").Visible);
                 Assert.Equal("显示题目", Ctl<Button>(fm, "btnCtrlCalculator").Text);
                 Assert.StartsWith("【评分报告】", CommonData.curReport);
-                Assert.Contains("◎第4题 填空题 得分：5/10◎√第1空正确◎×第2空错误，参考答案：8◎", CommonData.curReport);
+                Assert.Contains("◎第6题 填空题 得分：5/10◎√第1空正确◎×第2空错误，参考答案：8◎", CommonData.curReport);
             }
         }
         #endregion

@@ -68,7 +68,7 @@ namespace ZalneVik.Tests
                 CommonData.userTruePath = new CurPaperService().replaceRandPath(new InitializationManager().GetTrueUserPath());
                 new InitializationManager().delUserPath();
                 int count = new PaperManager().GetCurPaperDataList(CommonData.curExamination);
-                Assert.Equal(7, count);
+                Assert.Equal(9, count);
 
                 //考生须知没有“已阅读”框时，第2次计时自动开始考试
                 new FrmLogPre(null).Show();
@@ -82,15 +82,15 @@ namespace ZalneVik.Tests
                 Assert.Single(Application.OpenForms.OfType<FrmMNCREMain>());
                 Assert.Empty(Application.OpenForms.OfType<FrmLogPre>());
                 Assert.True(Directory.Exists(local(CommonData.userTruePath.TrimEnd('\\') + "_Source")));
-                //选择题3道在前，其后每道题一个按钮，Tag为试卷序号
+                //选择题、判断题5道在前，其后每道题一个按钮，Tag为试卷序号
                 List<Button> quesBtns = all(oper).OfType<Button>().Where(b => b.Tag is string).ToList();
-                Assert.Equal(new[] { "3", "4", "5", "6" }, quesBtns.Select(b => (string)b.Tag));
+                Assert.Equal(new[] { "5", "6", "7", "8" }, quesBtns.Select(b => (string)b.Tag));
                 Assert.Equal("Word操作题", quesBtns[1].Text);
 
                 //FrmMNCREMain.JiaoJuan：FrmPing评分后（isJiaoJuan）调用SetPrintBtnAndExamData
                 CommonData.curPaperList[0].uScore = 10;
-                CommonData.curPaperList[4].uScore = CommonData.curPaperList[4].qScore;
-                CommonData.curPaperList[5].uScore = 0;
+                CommonData.curPaperList[6].uScore = CommonData.curPaperList[6].qScore;
+                CommonData.curPaperList[7].uScore = 0;
                 CommonData.isJiaoJuan = true;
                 CommonData.isJieXi = true;
                 oper.SetPrintBtnAndExamData();

@@ -100,6 +100,19 @@ namespace ZalneVik.Tests
             CommonData.appComClass = 1;
             string conn = new DataRemoteLink().GetConnStr(Teacher.IP);
             Assert.Equal("success[ks01]", DataRemoteLink.GetConSuccess(conn, 1));
+            // 连接成功后下载科目文件：首次启动 kmdm 还是 "no"，要下载的是教师机科目 ks01 的文件，不是 img\no\ 下的
+            string sub = ConfigFile.getFullFilePathByClassCode("289037", "ks01"), noDir = Teacher.L(CommonData.dataPath + "img\\no");
+            try
+            {
+                Teacher.Keep(sub, () =>
+                {
+                    File.Delete(Teacher.L(sub));
+                    new InitializationManager().downLoadKmFmInfo();
+                    Assert.Equal(DataFileService.getDataFileMd5("289037", "ks01"), Teacher.Md5(sub));
+                    Assert.False(Directory.Exists(noDir));
+                });
+            }
+            finally { if (Directory.Exists(noDir)) Directory.Delete(noDir, true); }
             string ini = new StartData().getSerIPFile();
             Teacher.Keep(ini, () =>
             {

@@ -94,6 +94,10 @@ namespace ZalneVik.BLL
         /// </summary>
         public void downLoadKmFmInfo()
         {
+            if (CommonData.kmdm.Length != 4)//刚检测成功时[科目代码]只在结果缓存里：再取一次（走缓存）设置kmdm
+            {
+                if (DataRemoteLink.GetConSuccess(CommonData.conStringJiaoData).IndexOf("success") < 0) DataRemoteLink.GetWebSuccess(CommonData.conStringJiaoData);
+            }
             DataFileService ds = new DataFileService();
             ds.downFileList(CommonData.kmdm, 0);
             foreach (string qClass in new QuesClassService().GetQClassList())

@@ -46,7 +46,6 @@ namespace ZalneVik.Models
         public static string userShowPath = "";
         public static string userSetPath = "";
         public static string userDefaultPath = "";
-        public static string userPath = "";
         #endregion
 
         #region 科目与本机
@@ -89,7 +88,6 @@ namespace ZalneVik.Models
         public static int remainingTime = 0;
         public static bool isJiaoJuan = false;
         public static bool isJieXi = false;
-        public static bool isJiao = false;
         public static double firstScore = -1;
         public static string firstScList = "";
         public static int subScore = 0;

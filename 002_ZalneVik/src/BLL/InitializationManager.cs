@@ -26,7 +26,14 @@ namespace ZalneVik.BLL
             {
                 return kmTxt;
             }
-            //联机：先数据库后网页，检测成功后再取一次，由结果中的[科目代码]设置kmdm
+            return kmdmByConn();
+        }
+
+        /// <summary>
+        /// 联机：先数据库后网页，检测成功后再取一次（走缓存），由结果中的[科目代码]设置kmdm
+        /// </summary>
+        private static string kmdmByConn()
+        {
             string checkConn = DataRemoteLink.GetConSuccess(CommonData.conStringJiaoData, 0);
             if (checkConn.IndexOf("success") >= 0)
             {
@@ -94,10 +101,7 @@ namespace ZalneVik.BLL
         /// </summary>
         public void downLoadKmFmInfo()
         {
-            if (CommonData.kmdm.Length != 4)//刚检测成功时[科目代码]只在结果缓存里：再取一次（走缓存）设置kmdm
-            {
-                if (DataRemoteLink.GetConSuccess(CommonData.conStringJiaoData).IndexOf("success") < 0) DataRemoteLink.GetWebSuccess(CommonData.conStringJiaoData);
-            }
+            if (CommonData.kmdm.Length != 4) kmdmByConn();//刚检测成功时[科目代码]只在结果缓存里
             DataFileService ds = new DataFileService();
             ds.downFileList(CommonData.kmdm, 0);
             foreach (string qClass in new QuesClassService().GetQClassList())

@@ -68,9 +68,10 @@ namespace Aspose.PSD.FileFormats.Psd
             int mode = (int)be(2);                        // 1 灰度, 3 RGB
             if ((mode != 1 && mode != 3) || (depth != 8 && depth != 16))
                 throw new NotSupportedException("PSD color mode " + mode + ", depth " + depth);
-            pos += (int)be(4);                            // 颜色模式数据
-            pos += (int)be(4);                            // 图像资源
-            pos += (int)be(version == 2 ? 8 : 4);         // 图层与蒙版
+            // 先读长度（be 把 pos 移过长度字段），再跳过该段
+            pos = (int)be(4) + pos;                       // 颜色模式数据
+            pos = (int)be(4) + pos;                       // 图像资源
+            pos = (int)be(version == 2 ? 8 : 4) + pos;    // 图层与蒙版
             int compression = (int)be(2);
             int rowBytes = width * depth / 8;
             int useCh = mode == 3 ? 3 : 1;

@@ -240,21 +240,21 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void Photoshop_CompositeImageSize()
+        public void Photoshop_CompositeImageSizeAndColor()
         {
-            // 4×3 的 RGB 8 位 PSD，合成图 RLE 压缩：每行一个重复段 (0xFD = 重复 4 次)
+            // 16×8 的纯色 (200,100,50) RGB 8 位 PSD（同 Photoshop 默认保存）：图像资源段非空，合成图 RLE 压缩，每行一个重复段 (0xF1 = 重复 16 次)
             List<byte> b = new List<byte>();
             Action<long, int> be = (v, n) => { for (int i = n - 1; i >= 0; i--) b.Add((byte)(v >> (8 * i))); };
             b.AddRange(Encoding.ASCII.GetBytes("8BPS"));
-            be(1, 2); be(0, 6); be(3, 2); be(3, 4); be(4, 4); be(8, 2); be(3, 2);
-            be(0, 4); be(0, 4); be(0, 4); be(1, 2);
-            for (int i = 0; i < 9; i++) be(2, 2);
+            be(1, 2); be(0, 6); be(3, 2); be(8, 4); be(16, 4); be(8, 2); be(3, 2);
+            be(0, 4); be(4, 4); be(0, 4); be(0, 4); be(1, 2);
+            for (int i = 0; i < 24; i++) be(2, 2);
             foreach (byte v in new byte[] { 200, 100, 50 })
-                for (int y = 0; y < 3; y++) { b.Add(0xFD); b.Add(v); }
+                for (int y = 0; y < 8; y++) { b.Add(0xF1); b.Add(v); }
             string psd = Path.Combine(work, "a.psd");
             File.WriteAllBytes(psd, b.ToArray());
-            List<string> r = Grade("S1", psd, "1,5,EQ,PSDX|,PIC,尺寸,4*3◎2,5,EQ,QQQQ|,PIC,,");
-            Assert.Equal(new[] { "4*3", "NONEMyValue" }, r);
+            List<string> r = Grade("S1", psd, "1,5,EQ,PSDX|,PIC,尺寸,16*8◎2,5,EQ,PSDX|,IMG,颜色,◎3,5,EQ,QQQQ|,PIC,,");
+            Assert.Equal(new[] { "16*8", "C86432,C86432,C86432", "NONEMyValue" }, r);
             Assert.False(File.Exists(psd + ".jpg"));
         }
 

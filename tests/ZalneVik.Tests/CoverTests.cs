@@ -107,6 +107,27 @@ namespace ZalneVik.Tests
             }
         }
 
+        [Fact]
+        public void OpenPageOrFolder_FailureIsLoggedAndCoverStaysOpen()
+        {
+            //资源下载、双击注册状态（安装文件夹）、首页的链接：打不开时记入 openfile.txt，封面不关闭
+            string log = ProgramFolder.Dir + "openfile.txt";
+            File.Delete(log);
+            using (Dialogs d = new Dialogs(DialogResult.OK))
+            using (FrmCover frm = new FrmCover())
+            {
+                frm.Show();
+                Call(frm, "btnHelp_Click", null, EventArgs.Empty);
+                Call(frm, "lblIsReg_MouseDoubleClick", null, null);
+                Call(frm, "richTextHome_LinkClicked", null, new LinkClickedEventArgs(CommonData.userScoreUrl));
+                Assert.True(frm.Visible);
+            }
+            string text = File.ReadAllText(log, gb);
+            Assert.Contains("downSoft", text);
+            Assert.Contains("openPath", text);
+            Assert.Contains("openLink", text);
+        }
+
         [Theory]
         [InlineData("12345678901234567890123")]
         [InlineData("QWERTYUIOPASDFGHJKLZXCVBNMQWE")]

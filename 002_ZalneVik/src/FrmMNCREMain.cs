@@ -276,10 +276,11 @@ namespace ZalneVik
             FrmPing frmOriQues = new FrmPing(this,objFrmCover);
             frmOriQues.ShowDialog();
 
-            // Unless FrmPing leaves tmpString as "backques", this bar stays hidden and btnClose
-            // stays disabled.
+            //退出本次考试：评分窗口关闭后才能关闭各考试窗口（Mono不关闭正被对话框禁用的窗口）
             if (CommonData.tmpString != "backques")
             {
+                objFrmChoice.Close();
+                Close();
                 return;
             }
 

@@ -627,8 +627,8 @@ namespace ZalneVik
             this.Visible = false;
             FrmPing frm = new FrmPing(this, objFrmCover);
             frm.ShowDialog();
-            //重新显示
-            if (CommonData.tmpString != "backques") return;
+            //重新显示；退出本次考试时评分窗口关闭后才能关闭本窗口（Mono不关闭正被对话框禁用的窗口）
+            if (CommonData.tmpString != "backques") { Close(); return; }
             // Both flags must be set before the rebuild below, because printQuesPan and
             // PrintChoice read them to add colours, error details and the explanation to every
             // panel.

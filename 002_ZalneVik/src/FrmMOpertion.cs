@@ -131,7 +131,8 @@ namespace ZalneVik
             Visible = false;
             FrmPing frm = new FrmPing(this, objFrmCover);
             frm.ShowDialog();
-            if (CommonData.tmpString != "backques") return;
+            //退出本次考试：评分窗口关闭后才能关闭本窗口（Mono不关闭正被对话框禁用的窗口）
+            if (CommonData.tmpString != "backques") { Close(); return; }
             //返回试卷：显示得分和解析
             CommonData.isJieXi = true;
             CommonData.isJiaoJuan = true;

@@ -106,7 +106,8 @@ namespace ZalneVik
             Visible = false;
             FrmPing frm = new FrmPing(this, objFrmCover);
             frm.ShowDialog();
-            if (CommonData.tmpString != "backques") return;
+            //退出本次考试：评分窗口关闭后才能关闭本窗口（Mono不关闭正被对话框禁用的窗口）
+            if (CommonData.tmpString != "backques") { Close(); return; }
             CommonData.isJieXi = true;
             CommonData.isJiaoJuan = true;
             lblTypeTimer.Text = "成绩：" + CommonData.curExamination.eLastScore.ToString("0.##");

@@ -1739,9 +1739,8 @@ namespace ZalneVik
                 Visible = false;
                 var frm = new FrmPing(this, objFrmCover);
                 frm.ShowDialog();
-                // Unless the scoring form returns "backques", this form stays hidden with the
-                // submit button disabled.
-                if (CommonData.tmpString != "backques") return;
+                //退出本次考试：评分窗口关闭后才能关闭本窗口（Mono不关闭正被对话框禁用的窗口）
+                if (CommonData.tmpString != "backques") { Close(); return; }
 
                 // Both flags must be set before the rebuild, so the new panels include scores,
                 // error info and analysis.

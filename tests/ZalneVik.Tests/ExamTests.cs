@@ -229,9 +229,15 @@ namespace ZalneVik.Tests
                 Assert.Equal(cp.qScore, cp.uScore);
                 Assert.Equal("√第一段标题文字加粗◎√在文末另起一段输入考试结束", cp.uErrInfo);
                 //退出考试：操作窗口关闭，回到封面，考生文件夹清空
-                Assert.False(fo.Visible);
+                Assert.True(fo.IsDisposed);
                 Assert.True(cover.Visible);
                 Assert.False(File.Exists(local(docx)));
+
+                //再做一次：前一个操作窗口已真正关闭，关闭它不会删掉新准备的考生文件
+                Call(cover, "stratUnitLx", 3000);
+                Assert.NotSame(fo, WaitFor<FrmMOpertion>());
+                cp = CommonData.curPaperList[0];
+                Assert.True(File.Exists(local(cp.oFilePath + cp.oMainFileName)), "再次练习的考生文件已准备");
             }
         }
 

@@ -355,7 +355,7 @@ namespace Common
         }
 
         /// <summary>
-        /// 文件 MD5（小写十六进制），文件不存在或读不出为 ""
+        /// 文件 MD5（大写十六进制，同 DalneTo 的写法），文件不存在或读不出为 ""
         /// </summary>
         public static string GetMD5FromFile(string fileName)
         {
@@ -368,7 +368,7 @@ namespace Common
                 {
                     byte[] h = md5.ComputeHash(fs);
                     StringBuilder sb = new StringBuilder();
-                    foreach (byte b in h) sb.Append(b.ToString("x2"));
+                    foreach (byte b in h) sb.Append(b.ToString("X2"));
                     return sb.ToString();
                 }
             }

@@ -9,7 +9,7 @@
 - 同样的文件按客户端 DataFileService.getFileFromWeb 的地址排在 web 根目录下，每个分区带 101000.rar 清单，
   另有 urltest.txt（success[科目]）与 school.txt（GB2312）。
 - 科目的第一套方案（289037.rar）作为教师试卷（eFixed=2，客户端按 300 号试卷取用）。
-md5 为小写十六进制，与 Common.FileSystemOperation.GetMD5FromFile 相同。
+md5 为大写十六进制，与 Common.FileSystemOperation.GetMD5FromFile、DalneTo 相同。
 """
 import hashlib, os, re, shutil, sys, time
 import xml.etree.ElementTree as ET
@@ -72,7 +72,7 @@ for area, rows in sorted(areas.items()):
     lst = ["<?xml version='1.0' encoding='gb2312'?>", '<Files>']
     for name, src, webrel, bk, fpath in rows:
         b = open(src, 'rb').read()
-        md5 = hashlib.md5(b).hexdigest()
+        md5 = hashlib.md5(b).hexdigest().upper()
         mt = time.localtime(os.path.getmtime(src))
         out.write('INSERT INTO datafile_%s(fileName,md5,fileBin,fileBk,lastdate,filePath) VALUES(%s,%s,%s,%s,%s,%s);\n'
                   % (area, q(name), q(md5), '0x' + b.hex() if b else "''", q(bk), q(time.strftime('%Y-%m-%d %H:%M:%S', mt)), q(fpath)))

@@ -154,7 +154,7 @@ namespace Common.Tests
                 string exe = Path.Combine(dir, "zalnevik.exe");
                 File.WriteAllText(exe, "abc");
                 string md5 = FileSystemOperation.GetMD5FromFile(exe);
-                Assert.Equal("900150983cd24fb0d6963f7d28e17f72", md5);
+                Assert.Equal("900150983CD24FB0D6963F7D28E17F72", md5);
                 Assert.Equal(50, StringOper.IsRightGallaroCode(md5, md5.ToUpper(), 0));
                 Assert.NotEqual(50, StringOper.IsRightGallaroCode(md5, "0123", 1));
                 // 文件不存在：MD5 为 ""，不会通过

@@ -74,6 +74,10 @@ namespace ZalneVik.Tests
                 if (File.Exists(got)) File.Delete(got);
                 Assert.Equal(1, sn.Data2SysFile(Teacher.IP, "5166", "sysdll"));   // 取到程序目录 sysdll\（安装后由升级程序/客户端建好）
                 Assert.Equal("isuped", GallaroSNormal.ReadSingleFile(Teacher.Bin + "/setup1.txt"));
+                DateTime old = new DateTime(2000, 1, 1);
+                File.SetLastWriteTime(got, old);
+                Assert.Equal(1, sn.Data2SysFile(Teacher.IP, "5166", "sysdll"));   // 再次启动：MD5 相同的文件不再下载
+                Assert.Equal(old, File.GetLastWriteTime(got));
                 GallaroSNormal.CopyFolder(Teacher.Bin + "\\sysdll", dest);        // 下次启动复制进程序目录（此处复制到临时目录）
                 Teacher.Link();
                 Assert.Equal(DataFileService.getDataFileMd5("ValriNo.dll", "sysdll1"), Teacher.Md5(dest + "/ValriNo.dll"));

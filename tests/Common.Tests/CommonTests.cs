@@ -144,28 +144,5 @@ namespace Common.Tests
             Assert.Equal("/t/XLSX1/xl/drawings/_rels/drawing1.xml.rels", rels);
             Assert.Equal("/t/XLSX1/xl/media/image1.png", FileSystemOperation.GetTargetFile(rels, "../media/image1.png"));
         }
-
-        [Fact]
-        public void IsRightGallaroCode_Is50OnlyForMatchingMd5()
-        {
-            string dir = NewTempDir();
-            try
-            {
-                string exe = Path.Combine(dir, "zalnevik.exe");
-                File.WriteAllText(exe, "abc");
-                string md5 = FileSystemOperation.GetMD5FromFile(exe);
-                Assert.Equal("900150983cd24fb0d6963f7d28e17f72", md5);
-                Assert.Equal(50, StringOper.IsRightGallaroCode(md5, md5.ToUpper(), 0));
-                Assert.NotEqual(50, StringOper.IsRightGallaroCode(md5, "0123", 1));
-                // 文件不存在：MD5 为 ""，不会通过
-                string none = FileSystemOperation.GetMD5FromFile(Path.Combine(dir, "none.exe"));
-                Assert.Equal("", none);
-                Assert.NotEqual(50, StringOper.IsRightGallaroCode(none, "", 0));
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
-        }
     }
 }

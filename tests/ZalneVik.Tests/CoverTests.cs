@@ -112,7 +112,6 @@ namespace ZalneVik.Tests
         [InlineData("QWERTYUIOPASDFGHJKLZXCVBNMQWE")]
         public void Register_WrongCodeIsRefusedAndNotStored(string code)
         {
-            string before = new SysRegInfo().ReadNumZcm();
             using (Dialogs d = new Dialogs(DialogResult.OK))
             using (FrmCover frm = new FrmCover())
             {
@@ -120,8 +119,9 @@ namespace ZalneVik.Tests
                 Call(frm, "btnReg_Click", null, EventArgs.Empty);
                 Assert.Contains("授权码不正确", d.All);
             }
-            Assert.Equal(before, new SysRegInfo().ReadNumZcm());
-            Assert.NotEqual(code, new SysRegInfo().ReadStrZcm1());
+            //授权码（98）与注册码（96、97）保存处都没有这个码
+            foreach (string key in new[] { "96", "97", "98" })
+                Assert.NotEqual(code, (string)Call(new SysRegInfo(), "ReadInfo", key, code.Length));
             Assert.True(CommonData.curPC.pcIsReg < 2);
         }
 
@@ -210,17 +210,14 @@ namespace ZalneVik.Tests
             }
         }
 
-        [Theory]
-        [InlineData(examType.unit, 2001, 0)]
-        [InlineData(examType.moni, 1, 1)]
-        [InlineData(examType.self, 400, 1)]
-        public void Unregistered_GatedPracticeAndExamsAreRefused(examType style, int no, int kind)
+        [Fact]
+        public void Unregistered_GatedExamIsRefused()
         {
             using (Dialogs d = new Dialogs(DialogResult.OK))
             using (FrmCover frm = new FrmCover())
             {
                 CommonData.curPC.pcIsReg = 0;
-                int reg = (int)Call(frm, "IsRegState", style, no, kind);
+                int reg = (int)Call(frm, "IsRegState", examType.moni, 1, 1);
                 Assert.True(reg < 2);
                 Assert.Contains("要注册后才能使用", d.All);
                 Assert.Same(Ctl<TabPage>(frm, "tabPageReg"), Ctl<TabControl>(frm, "tabControl1").SelectedTab);

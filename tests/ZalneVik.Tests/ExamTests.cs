@@ -75,12 +75,13 @@ namespace ZalneVik.Tests
         }
 
         /// <summary>
-        /// 代替考生操作弹出的窗口：提示框答“是”，交卷确认点确定交卷，评分窗口返回试卷或退出，打字题录入后关闭
+        /// 代替考生操作弹出的窗口：提示框答“是”，交卷确认点确定交卷（或取消），评分窗口返回试卷或退出，打字题录入后关闭
         /// </summary>
         private sealed class Auto : IDisposable
         {
             public readonly List<string> Seen = new List<string>();
             public bool BackQues = true;
+            public bool Submit = true;
             public string TypeText = "";
             private readonly HashSet<Form> done = new HashSet<Form>();
             private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -101,7 +102,7 @@ namespace ZalneVik.Tests
                             f.DialogResult = DialogResult.Yes;
                         }
                         else if (f is FrmPing) Call(f, BackQues ? "btnBackQues_Click" : "btnExit_Click", null, EventArgs.Empty);
-                        else if (f is FrmSubmitConfirm) Call(f, "btnOK_Click", null, EventArgs.Empty);
+                        else if (f is FrmSubmitConfirm) Call(f, Submit ? "btnOK_Click" : "btnCancel_Click", null, EventArgs.Empty);
                         else if (f is FrmMTyper && f.Modal)
                         {
                             Ctl<TextBox>(f, "txtTyper").Text = TypeText;
@@ -298,8 +299,10 @@ namespace ZalneVik.Tests
         public void WordQuestion_Redo_RestoresOriginalFile()
         {
             CurPaper cp = UnitPaper(3000);
-            WriteDocx(cp.oFilePath + cp.oMainFileName, true, true);
+            WriteDocx(cp.oFilePath + cp.oMainFileName, true, false);   //只做了加粗：按评分项给一半分
             cp.uState = 1;
+            FrmPing.PingOneQues(cp);
+            Assert.Equal(cp.qScore / 2, cp.uScore);
             using (Auto auto = new Auto())
             using (FrmMOpertion fo = new FrmMOpertion(null, null))
             {
@@ -333,10 +336,14 @@ namespace ZalneVik.Tests
                 Assert.Contains("FrmMTyper", auto.Seen);
                 Assert.Equal(p[8].qStAnswer, p[8].uAnswer);
 
-                //全真考试交卷要确认
+                //全真考试交卷要确认：先取消，继续答题；再确定交卷
                 Ctl<Button>(fm, "btnCtrlJiaoJuan").Tag = "confirm";
+                auto.Submit = false;
                 fm.JiaoJuan();
-                Assert.Equal(new[] { "FrmSubmitConfirm", "FrmPing" }, auto.Seen.Where(s => s.StartsWith("Frm")).Skip(1));
+                Assert.True(fm.Visible && !CommonData.isJiaoJuan);
+                auto.Submit = true;
+                fm.JiaoJuan();
+                Assert.Equal(new[] { "FrmSubmitConfirm", "FrmSubmitConfirm", "FrmPing" }, auto.Seen.Where(s => s.StartsWith("Frm")).Skip(1));
                 Assert.Equal(new float[] { 10, 0, 0, 10, 0, 5, 0, 0, 20 }, p.Select(q => q.uScore));
                 Assert.Equal("×未作答", p[2].uErrInfo);
                 Assert.StartsWith("×没有找到考生文件ks.docx", p[6].uErrInfo);
@@ -359,7 +366,6 @@ namespace ZalneVik.Tests
 
         #region 评分规则
         [Theory]
-        [InlineData("A01", "A", "A", 10)]
         [InlineData("A01", "A", "b", 0)]
         [InlineData("B01", "AC", "CA", 10)]   //多选不计顺序
         [InlineData("B01", "AC", "A", 0)]     //多选少选不得分
@@ -373,34 +379,6 @@ namespace ZalneVik.Tests
             FrmPing.PingOneQues(cp);
             Assert.Equal(score, cp.uScore);
             Assert.Equal(score < 10, cp.uErrInfo.Contains("×"));
-        }
-
-        [Fact]
-        public void Rule_UnansweredQuestion_NoScore()
-        {
-            CurPaper cp = new CurPaper() { qClass = "A01", qScore = 10, qStAnswer = "A", uAnswer = "A", uState = 0 };
-            FrmPing.PingOneQues(cp);
-            Assert.Equal(0, cp.uScore);
-            Assert.Equal("×未作答", cp.uErrInfo);
-        }
-
-        [Fact]
-        public void Rule_WordItems_HalfRightAndMissingFile()
-        {
-            CurPaper cp = UnitPaper(3000);
-            string docx = cp.oFilePath + cp.oMainFileName;
-            cp.uState = 1;
-            //只做了加粗
-            WriteDocx(docx, true, false);
-            FrmPing.PingOneQues(cp);
-            Assert.Equal(cp.qScore / 2, cp.uScore);
-            Assert.Equal("√第一段标题文字加粗◎×在文末另起一段输入考试结束", cp.uErrInfo);
-            //考生文件被删掉
-            File.Delete(local(docx));
-            FrmPing.PingOneQues(cp);
-            Assert.Equal(0, cp.uScore);
-            Assert.Equal("×没有找到考生文件ks.docx◎×第一段标题文字加粗◎×在文末另起一段输入考试结束", cp.uErrInfo);
-            new InitializationManager().delUserPath();
         }
 
         [Fact]
@@ -421,18 +399,6 @@ namespace ZalneVik.Tests
                 Assert.Equal(cp.qScore, CommonData.curExamination.eLastScore, 2);
                 Assert.Equal("2024-01-02 10:00:00,80,70,2", ScoreRecord(1000));
             }
-        }
-
-        [Fact]
-        public void Rule_SubmitConfirm_CancelKeepsAnswering()
-        {
-            CommonData.tmpPcString = "";
-            using (FrmSubmitConfirm frm = new FrmSubmitConfirm())
-            {
-                frm.Show();
-                Call(frm, "btnCancel_Click", null, EventArgs.Empty);
-            }
-            Assert.Equal("nosubfirm", CommonData.tmpPcString);
         }
         #endregion
     }

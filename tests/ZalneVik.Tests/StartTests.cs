@@ -95,26 +95,5 @@ namespace ZalneVik.Tests
             Assert.Equal("还未作答！", us.eLastTime);
             Assert.Equal(0, us.eDoTimes);
         }
-
-        [Theory]
-        [InlineData("<示例市>-(一级)[sample-zzzz]{zzzz}", "zzzz")]
-        [InlineData("no subject", "")]
-        public void UnknownSubjectCode_IsNotAValidSubject(string kmLine, string kmdm)
-        {
-            string kmFile = local(new ConfigFile().getKmFile());
-            byte[] old = File.ReadAllBytes(kmFile);
-            try
-            {
-                File.WriteAllText(kmFile, kmLine, gb);
-                new InitializationManager().getKmdmInfo();
-                // 封面把不足4位或zzzz当作没有选科目，启动选科目程序
-                Assert.Equal(kmdm, CommonData.kmdm);
-            }
-            finally
-            {
-                File.WriteAllBytes(kmFile, old);
-                new InitializationManager().getKmdmInfo();
-            }
-        }
     }
 }

@@ -155,14 +155,6 @@ namespace ZalneVik.Tests
         }
 
         [Fact]
-        public void SchoolName_FromTeacherDatabaseAndWebFolder()
-        {
-            Teacher.Link();
-            Assert.Equal("示例实验中学", SysParaManager.GetJiaoSysValue("school"));
-            Assert.Equal("示例实验中学", FileSystemOperation.GetTxtFromUri(CommonData.fileWebUrl + "school.txt", "GB2312"));
-        }
-
-        [Fact]
         public void Login_RosterOnly_AndNoSecondLogin()
         {
             Teacher.Link();

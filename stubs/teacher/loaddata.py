@@ -1,8 +1,8 @@
 #!/usr/bin/env python3
 """教师机替身的装数脚本（stand-in for the teacher machine: loads the sample subject's files）.
 
-用法: loaddata.py <样例数据目录> <程序目录bin> <web根目录>  > load.sql
-- 把样例数据 zxrddata/ 下的文件按分区装入 datafile_<分区>（SQL 写到标准输出，文件内容为十六进制字面量）：
+用法: loaddata.py <样例数据目录> <程序目录bin> <web根目录> <MariaDB 套接字>
+- 把样例数据 zxrddata/ 下的文件按分区装入 datafile_<分区>（经 Debian 的 python3-pymysql 连接，值都作为参数传入）：
   zxrddata/img/<封面>/、zxrddata/zxrditdata/areadata/<科目>/、zxrddata/zxrditdata/<题类>/，
   以及样例数据里的 system/、sysdll/；程序目录里已生成的 zalnevik.exe、ValriNo.dll、Common.dll
   作为新版程序文件（fileBk='S'）装入 sysdll 与 sysdll1（DalneTo 从这里取）。
@@ -13,8 +13,9 @@ md5 为大写十六进制，与 Common.FileSystemOperation.GetMD5FromFile、Daln
 """
 import hashlib, os, re, shutil, sys, time
 import xml.etree.ElementTree as ET
+import pymysql
 
-data, bindir, web = sys.argv[1:4]
+data, bindir, web, sock = sys.argv[1:5]
 zx = os.path.join(data, 'zxrddata')
 areas = {}          # 分区 -> [(fileName, 源文件, web 相对路径, fileBk, filePath)]
 
@@ -60,22 +61,19 @@ if not kmdm:
     kmdm = m.group(1)[-4:].lower() if m else ''
 
 
-def q(s):
-    return "'" + str(s).replace('\\', '\\\\').replace("'", "''") + "'"
-
-
-out = sys.stdout
-out.write('USE zxrdtser;\n')
-out.write("UPDATE parainfo SET paraValue=%s WHERE paraName='kmdm';\n" % q(kmdm))
+db = pymysql.connect(unix_socket=sock, user='root', password='pass', database='zxrdtser', charset='utf8mb4',
+                     max_allowed_packet=256 * 1024 * 1024, autocommit=True)
+cur = db.cursor()
+cur.execute("UPDATE parainfo SET paraValue=%s WHERE paraName='kmdm'", (kmdm,))
 for area, rows in sorted(areas.items()):
-    out.write('CREATE TABLE IF NOT EXISTS datafile_%s LIKE datafile_0;\n' % area)
+    cur.execute('CREATE TABLE IF NOT EXISTS datafile_%s LIKE datafile_0' % area)   # 分区名是表名的一部分，不是值
     lst = ["<?xml version='1.0' encoding='gb2312'?>", '<Files>']
     for name, src, webrel, bk, fpath in rows:
         b = open(src, 'rb').read()
         md5 = hashlib.md5(b).hexdigest().upper()
         mt = time.localtime(os.path.getmtime(src))
-        out.write('INSERT INTO datafile_%s(fileName,md5,fileBin,fileBk,lastdate,filePath) VALUES(%s,%s,%s,%s,%s,%s);\n'
-                  % (area, q(name), q(md5), '0x' + b.hex() if b else "''", q(bk), q(time.strftime('%Y-%m-%d %H:%M:%S', mt)), q(fpath)))
+        cur.execute('INSERT INTO datafile_' + area + '(fileName,md5,fileBin,fileBk,lastdate,filePath) VALUES(%s,%s,%s,%s,%s,%s)',
+                    (name, md5, b, bk, time.strftime('%Y-%m-%d %H:%M:%S', mt), fpath))
         dst = os.path.join(web, webrel)
         os.makedirs(os.path.dirname(dst), exist_ok=True)
         shutil.copyfile(src, dst)
@@ -93,10 +91,11 @@ if os.path.isfile(ex):
     txt = re.sub(r'^\s*<\?xml[^>]*\?>', '', open(ex, encoding='gb2312', errors='replace').read())
     e = ET.fromstring(txt).find('Examination')
     v = {k: (e.findtext(k) or '').strip() for k in ('eNum', 'eQNoList', 'eClassList', 'eValueList', 'eTime', 'eTypeList', 'eTypeNum')}
-    out.write('INSERT INTO examination(eNo,eName,eNum,eQNoList,eClassList,eValueList,eTime,eTypeList,eTypeNum,eFixed) '
-              'VALUES(10000,%s,%d,%s,%s,%s,%d,%s,%s,2);\n'
-              % (q('教师试卷'), int(v['eNum'] or 0), q(v['eQNoList']), q(v['eClassList']), q(v['eValueList']),
-                 int(v['eTime'] or 0), q(v['eTypeList']), q(v['eTypeNum'])))
+    cur.execute('INSERT INTO examination(eNo,eName,eNum,eQNoList,eClassList,eValueList,eTime,eTypeList,eTypeNum,eFixed) '
+                'VALUES(10000,%s,%s,%s,%s,%s,%s,%s,%s,2)',
+                ('教师试卷', int(v['eNum'] or 0), v['eQNoList'], v['eClassList'], v['eValueList'],
+                 int(v['eTime'] or 0), v['eTypeList'], v['eTypeNum']))
+db.close()
 with open(os.path.join(web, 'urltest.txt'), 'w', encoding='gb2312') as f:
     f.write('success[%s]' % kmdm)
 with open(os.path.join(web, 'school.txt'), 'w', encoding='gb2312') as f:

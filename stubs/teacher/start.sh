@@ -37,8 +37,7 @@ $SQL -e "ALTER USER 'root'@'127.0.0.1' IDENTIFIED BY 'pass'; ALTER USER 'root'@'
 SQL="$SQL -ppass"
 [ -n "$LANIP" ] && $SQL -e "CREATE USER 'root'@'$LANIP' IDENTIFIED BY 'pass'; GRANT ALL PRIVILEGES ON *.* TO 'root'@'$LANIP';"
 $SQL < "$HERE/zxrdtser.sql"
-python3 "$HERE/loaddata.py" "$DATA" "$ROOT/bin" "$D/www" > "$D/load.sql"
-$SQL < "$D/load.sql"
+/usr/bin/python3 "$HERE/loaddata.py" "$DATA" "$ROOT/bin" "$D/www" "$D/mysqld.sock"   # Debian 的 python3 与 python3-pymysql
 for A in $ADDRS; do
   setsid python3 -m http.server "$WEBPORT" --bind $A --directory "$D/www" >"$D/http-$A.log" 2>&1 < /dev/null &
   echo $! >> "$D/http.pid"

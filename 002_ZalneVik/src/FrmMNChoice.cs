@@ -586,9 +586,10 @@ namespace ZalneVik
                 frmAskQuery.ShowDialog();
                 if (CommonData.tmpString == "askqueryokexits")
                 {
-                    // The form is hidden rather than closed, and the main window found by name is
+                    // The dialog ends with Cancel (hidden, not disposed; under Mono hiding alone would
+                    // leave the other windows disabled), and the main window found by name is
                     // shrunk to a 40-pixel strip.
-                    this.Visible = false;
+                    this.DialogResult = DialogResult.Cancel;
                     Form frmNCRE = new ExamPub().getFrmFromExeByName("FrmMNCREMain");
                     if (frmNCRE != null)
                     {

@@ -52,17 +52,17 @@ namespace ZalneVik.Tests
             return path.Replace('\\', Path.DirectorySeparatorChar);
         }
 
-        private static T Ctl<T>(object frm, string name)
+        internal static T Ctl<T>(object frm, string name)
         {
             return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);
         }
 
-        private static void Call(object frm, string name, params object[] args)
+        internal static void Call(object frm, string name, params object[] args)
         {
             frm.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(frm, args);
         }
 
-        private static T WaitFor<T>() where T : Form
+        internal static T WaitFor<T>() where T : Form
         {
             for (int i = 0; i < 200; i++)
             {
@@ -75,13 +75,15 @@ namespace ZalneVik.Tests
         }
 
         /// <summary>
-        /// 代替考生操作弹出的窗口：提示框答“是”，交卷确认点确定交卷，评分窗口返回试卷或退出，打字题录入后关闭
+        /// 代替考生操作弹出的窗口：提示框答“是”，交卷确认点确定交卷，评分窗口返回试卷或退出，打字题录入后关闭；
+        /// 其它窗口交给Also（处理了返回true）
         /// </summary>
-        private sealed class Auto : IDisposable
+        internal sealed class Auto : IDisposable
         {
             public readonly List<string> Seen = new List<string>();
             public bool BackQues = true;
             public string TypeText = "";
+            public Func<Form, bool> Also;
             private readonly HashSet<Form> done = new HashSet<Form>();
             private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 
@@ -102,12 +104,13 @@ namespace ZalneVik.Tests
                         }
                         else if (f is FrmPing) Call(f, BackQues ? "btnBackQues_Click" : "btnExit_Click", null, EventArgs.Empty);
                         else if (f is FrmSubmitConfirm) Call(f, "btnOK_Click", null, EventArgs.Empty);
+                        else if (f is FrmBasicCardQues && f.Modal) Call(f, "btnBCOK_Click", null, EventArgs.Empty);
                         else if (f is FrmMTyper && f.Modal)
                         {
                             Ctl<TextBox>(f, "txtTyper").Text = TypeText;
                             Call(f, "btnTypeClose_Click", null, EventArgs.Empty);
                         }
-                        else continue;
+                        else if (Also == null || !Also(f)) continue;
                         done.Add(f);
                         Seen.Add(n);
                     }

@@ -1,20 +1,18 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
+using Common;
 using Xunit;
 using ZalneVik.BLL;
 using ZalneVik.BLL.TDAL;
 using ZalneVik.Models;
+using static ZalneVik.Tests.ExamTests;
 
 namespace ZalneVik.Tests
 {
     /// <summary>
-    /// 等级考试类科目（参数ncre=1）的模拟考试：FrmLogPre → FrmMNChoice + FrmMNCREOper + FrmMNCREMain
+    /// 等级考试类示例科目ks02（参数ncre=1）：选科目、启动、模拟考场一 → FrmMNCREMain + FrmMNCREOper + FrmMNChoice，作答、交卷
     /// </summary>
     public class NcreTests
     {
@@ -28,88 +26,69 @@ namespace ZalneVik.Tests
             return path.Replace('\\', Path.DirectorySeparatorChar);
         }
 
-        private static IEnumerable<Control> all(Control c)
-        {
-            foreach (Control s in c.Controls)
-            {
-                yield return s;
-                foreach (Control t in all(s)) yield return t;
-            }
-        }
-
         [Fact]
-        public void MockExam_NcreSubject_OperHasPaper_AndShowsScoresAfterHandIn()
+        public void NcreSubject_MockExam1_ChoicePartThenHandIn()
         {
-            string para24 = local(ConfigFile.getParaUserFile24());
-            byte[] old24 = File.Exists(para24) ? File.ReadAllBytes(para24) : null;
-            //等级考试界面用到的图片，示例科目中没有时用空白图
-            string img = local(CommonData.dataPath + "img\\");
-            List<string> made = new[] { "930000", "670001", "680000", "680001", "680002", "680003", "680004" }
-                .Select(p => img + p + ".jpg").Concat(new[] { local(new ConfigFile().getQNoBackImg(0)) }).Where(p => !File.Exists(p)).ToList();
-            foreach (string p in made) using (Bitmap b = new Bitmap(4, 4)) b.Save(p, ImageFormat.Jpeg);
-            string oldSet = CommonData.userSetPath;
+            string km = local(new ConfigFile().getKmFile()), score = local(CommonData.ksAppDataPath + "300000.rar");
+            byte[] oldKm = File.ReadAllBytes(km), oldScore = File.Exists(score) ? File.ReadAllBytes(score) : null;
             try
             {
-                new SysParaService().SetSysValue("ncre", "1");
-                Assert.Equal(1, SysParaService.kmNcreClass());
+                //同CydaDex选第二个地市：kmlist.ini的那一行写进kmdm.txt；再同封面启动（家庭版不下载）
+                string line = FileSystemOperation.ReadMultiFileToList(ProgramFolder.Dir + "kmlist.ini", "GB2312")[1];
+                FileSystemOperation.WriteFile(km, line, "GB2312");
+                new InitializationManager().getKmdmInfo();
+                new InitializationManager().AllInitSet();
+                Assert.Equal("ks02", CommonData.kmdm);
                 if (CommonData.emSysColor == null) new ExamPub().getSysColor();
-                //同封面模拟考场列表、FrmCover.startKs(0, moni) 和 FrmLogin.startKs
-                CommonData.AllExamList = new ExaminationManager().GetExamList();
-                CommonData.examType = examType.moni;
-                CommonData.curExamNo = 0;
-                CommonData.curExamination = new ExaminationManager().GetExamByNo(0);
-                CommonData.isJiaoJuan = false;
-                CommonData.isJieXi = false;
-                CommonData.ksExamName = CommonData.curExamination.eName;
-                CommonData.curUser = new SysUserManager().GetUserByNo("");
-                CommonData.curUser.userNo = "10086";
-                CommonData.curUser.userName = "考生甲";
-                CommonData.userSetPath = Path.Combine(Path.GetTempPath(), "h8ncre") + "\\";
-                CommonData.userTruePath = new CurPaperService().replaceRandPath(new InitializationManager().GetTrueUserPath());
-                new InitializationManager().delUserPath();
-                int count = new PaperManager().GetCurPaperDataList(CommonData.curExamination);
-                Assert.Equal(9, count);
 
-                //考生须知没有“已阅读”框时，第2次计时自动开始考试
-                new FrmLogPre(null).Show();
-                for (int i = 0; i < 100 && !Application.OpenForms.OfType<FrmMNCREOper>().Any(); i++)
+                using (Auto auto = new Auto())
+                using (FrmCover cover = new FrmCover())
                 {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                }
-                FrmMNCREOper oper = Application.OpenForms.OfType<FrmMNCREOper>().Single();
-                Assert.True(oper.Visible);
-                Assert.Single(Application.OpenForms.OfType<FrmMNCREMain>());
-                Assert.Empty(Application.OpenForms.OfType<FrmLogPre>());
-                Assert.True(Directory.Exists(local(CommonData.userTruePath.TrimEnd('\\') + "_Source")));
-                //选择题、判断题5道在前，其后每道题一个按钮，Tag为试卷序号
-                List<Button> quesBtns = all(oper).OfType<Button>().Where(b => b.Tag is string).ToList();
-                Assert.Equal(new[] { "5", "6", "7", "8" }, quesBtns.Select(b => (string)b.Tag));
-                Assert.Equal("Word操作题", quesBtns[1].Text);
+                    Call(cover, "SetExamList");
+                    Call(cover, "startKs", 0, examType.moni);
+                    FrmLogin login = WaitFor<FrmLogin>();
+                    Ctl<TextBox>(login, "logTxtNo").Text = "20240002";
+                    Ctl<TextBox>(login, "logTxtUserName").Text = "李四";
+                    Call(login, "logBtnEnter_Click", null, EventArgs.Empty);
+                    //考生须知自动开始考试，打开等级考试窗口（用到示例数据中的空白图片）
+                    FrmMNCREOper oper = WaitFor<FrmMNCREOper>();
+                    FrmMNCREMain main = Application.OpenForms.OfType<FrmMNCREMain>().Single();
 
-                //FrmMNCREMain.JiaoJuan：FrmPing评分后（isJiaoJuan）调用SetPrintBtnAndExamData
-                CommonData.curPaperList[0].uScore = 10;
-                CommonData.curPaperList[6].uScore = CommonData.curPaperList[6].qScore;
-                CommonData.curPaperList[7].uScore = 0;
-                CommonData.isJiaoJuan = true;
-                CommonData.isJieXi = true;
-                oper.SetPrintBtnAndExamData();
-                Assert.Equal("Word操作题 20分", quesBtns[1].Text);
-                Assert.Equal(CommonData.emSysColor.rightColor, quesBtns[1].ForeColor);
-                Assert.Equal(CommonData.emSysColor.wrongColor, quesBtns[2].ForeColor);
-                Assert.Contains(all(oper).OfType<Button>(), b => b.Text == "选择题 10分");
+                    //选择题部分（对话框）：第1题答对，结束选择题并确认
+                    auto.Also = f =>
+                    {
+                        if (!(f is FrmMNChoice)) return false;
+                        CommonData.curPaperList[0].uAnswer = CommonData.curPaperList[0].qStAnswer;
+                        ((FrmMNChoice)f).SetAlreadyQues(0);
+                        f.BeginInvoke((Action)(() => Call(f, "btnClose_Click", null, EventArgs.Empty)));
+                        return true;
+                    };
+                    Call(oper, "btnKsPath_Click", null, EventArgs.Empty);
+                    Assert.True(oper.Enabled && main.Enabled);   //对话框结束后其它窗口可用
+
+                    //交卷：提示答“是”，确认，评分后返回试卷
+                    Call(main, "btnClose_Click", null, EventArgs.Empty);
+                    Assert.Contains("FrmPing", auto.Seen);
+                    Assert.Equal(10, CommonData.curExamination.eLastScore, 2);
+                    Assert.Equal("成绩：10", Ctl<Label>(main, "lblStuKsNo").Text);
+                    Assert.Equal(new[] { "选择题 10分", "Word操作题 0分", "Excel操作题 0分" },
+                        Ctl<SplitContainer>(oper, "splitContainer1").Panel1.Controls.OfType<Button>().Select(b => b.Text));
+                }
             }
             finally
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is FrmLogPre || f is FrmMNChoice || f is FrmMNCREOper || f is FrmMNCREMain).ToList())
-                    f.Dispose();
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is FrmCover)).ToList()) f.Dispose();
+                string u = (CommonData.userTruePath ?? "").TrimEnd('\\');
+                foreach (string d in new[] { u, u + "_Source" })
+                    if (u != "" && Directory.Exists(local(d))) Directory.Delete(local(d), true);
+                File.Delete(local(ConfigFile.getFullFilePathByClassCode("289024", "ks02")));   //本机参数（封面写入）
+                File.WriteAllBytes(km, oldKm);
+                if (oldScore == null) File.Delete(score); else File.WriteAllBytes(score, oldScore);
                 CommonData.isJiaoJuan = false;
                 CommonData.isJieXi = false;
-                foreach (string d in new[] { CommonData.userTruePath.TrimEnd('\\'), CommonData.userTruePath.TrimEnd('\\') + "_Source" })
-                    if (Directory.Exists(local(d))) Directory.Delete(local(d), true);
-                CommonData.userSetPath = oldSet;
-                if (old24 == null) File.Delete(para24); else File.WriteAllBytes(para24, old24);
-                foreach (string p in made) File.Delete(p);
+                CommonData.AllExamList = null;
+                new InitializationManager().getKmdmInfo();
+                new InitializationManager().AllInitSet();
             }
         }
     }

@@ -13,6 +13,7 @@ using Xunit;
 using ZalneVik.BLL;
 using ZalneVik.BLL.TDAL;
 using ZalneVik.Models;
+using static ZalneVik.Tests.ExamTests;
 
 namespace ZalneVik.Tests
 {
@@ -31,21 +32,6 @@ namespace ZalneVik.Tests
             string url = ConfigurationManager.OpenExeConfiguration(ProgramFolder.Dir + "zalnevik.exe").AppSettings.Settings["userScoreUrl"].Value;
             CommonData.userScoreUrl = url;
             WebRequest.DefaultWebProxy = new WebProxy(url, true);
-        }
-
-        private static string local(string path)
-        {
-            return path.Replace('\\', Path.DirectorySeparatorChar);
-        }
-
-        private static T Ctl<T>(object frm, string name)
-        {
-            return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
-
-        private static object Call(object frm, string name, params object[] args)
-        {
-            return frm.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
         }
 
         /// <summary>

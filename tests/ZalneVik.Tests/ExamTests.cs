@@ -47,7 +47,7 @@ namespace ZalneVik.Tests
         }
 
         #region 辅助
-        private static string local(string path)
+        internal static string local(string path)
         {
             return path.Replace('\\', Path.DirectorySeparatorChar);
         }
@@ -57,9 +57,9 @@ namespace ZalneVik.Tests
             return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);
         }
 
-        internal static void Call(object frm, string name, params object[] args)
+        internal static object Call(object frm, string name, params object[] args)
         {
-            frm.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(frm, args);
+            return frm.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(frm, args);
         }
 
         internal static T WaitFor<T>() where T : Form

@@ -21,11 +21,6 @@ namespace ZalneVik.Tests
             ProgramFolder.Start();
         }
 
-        private static string local(string path)
-        {
-            return path.Replace('\\', Path.DirectorySeparatorChar);
-        }
-
         [Fact]
         public void NcreSubject_MockExam1_ChoicePartThenHandIn()
         {

@@ -5,6 +5,7 @@ using Xunit;
 using ZalneVik.BLL;
 using ZalneVik.BLL.TDAL;
 using ZalneVik.Models;
+using static ZalneVik.Tests.ExamTests;
 
 namespace ZalneVik.Tests
 {
@@ -18,11 +19,6 @@ namespace ZalneVik.Tests
         public StartTests()
         {
             ProgramFolder.Start();
-        }
-
-        private static string local(string path)
-        {
-            return path.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         [Fact]

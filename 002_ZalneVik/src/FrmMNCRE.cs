@@ -101,7 +101,8 @@ namespace ZalneVik
             else
             {
                 string examPath = CommonData.userTruePath;
-                if (System.IO.Directory.Exists(examPath)) System.Diagnostics.Process.Start("Explorer.exe", examPath);
+                try { if (System.IO.Directory.Exists(examPath)) System.Diagnostics.Process.Start("Explorer.exe", examPath); }
+                catch (Exception e0) { FileSystemOperation.WriteLog(Application.StartupPath + "\\openfile.txt", "openPath", e0.Message, examPath, ""); }
             }
         }
 
@@ -128,6 +129,7 @@ namespace ZalneVik
         private void btnQues_Click(object sender, EventArgs e)
         {
             CommonData.curQuesId = Convert.ToInt16(((Button)sender).Tag);
+            CommonData.curPaperList[CommonData.curQuesId].uState = 1;   //打开操作题即算作答（同FrmMainExam、FrmMOpertion）
             btnKsPath.Text = "考生文件夹";
             rTextQuestion.Rtf = Display.InitRTFTitle(CommonData.curPaperList[CommonData.curQuesId],
                 CommonData.isJiaoJuan, CommonData.isJieXi);

@@ -152,7 +152,7 @@ namespace ZalneVik.Tests
         }
 
         //改写考生的Word文件：第一段标题是否加粗，文末是否另起一段“考试结束”
-        private static void WriteDocx(string file, bool bold, bool endPara)
+        internal static void WriteDocx(string file, bool bold, bool endPara)
         {
             string rpr = "<w:rPr><w:rFonts w:eastAsia=\"宋体\"/>" + (bold ? "<w:b/>" : "") + "</w:rPr>";
             string xml = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body>"

@@ -61,12 +61,22 @@ namespace ZalneVik.Tests
                     Call(oper, "btnKsPath_Click", null, EventArgs.Empty);
                     Assert.True(oper.Enabled && main.Enabled);   //对话框结束后其它窗口可用
 
+                    //打开Word操作题，考生文件夹打不开时记入日志、考试继续；在准备好的考生文件中做对
+                    Button[] btns = Ctl<SplitContainer>(oper, "splitContainer1").Panel1.Controls.OfType<Button>().ToArray();
+                    string log = ProgramFolder.Dir + "openfile.txt";
+                    File.Delete(log);
+                    btns[1].PerformClick();
+                    Call(oper, "btnKsPath_Click", null, EventArgs.Empty);
+                    Assert.Contains("openPath", File.ReadAllText(log));
+                    CurPaper word = CommonData.curPaperList[CommonData.curQuesId];
+                    WriteDocx(word.oFilePath + word.oMainFileName, true, true);
+
                     //交卷：提示答“是”，确认，评分后返回试卷
                     Call(main, "btnClose_Click", null, EventArgs.Empty);
                     Assert.Contains("FrmPing", auto.Seen);
-                    Assert.Equal(10, CommonData.curExamination.eLastScore, 2);
-                    Assert.Equal("成绩：10", Ctl<Label>(main, "lblStuKsNo").Text);
-                    Assert.Equal(new[] { "选择题 10分", "Word操作题 0分", "Excel操作题 0分" },
+                    Assert.Equal(35, CommonData.curExamination.eLastScore, 2);
+                    Assert.Equal("成绩：35", Ctl<Label>(main, "lblStuKsNo").Text);
+                    Assert.Equal(new[] { "选择题 10分", "Word操作题 25分", "Excel操作题 0分" },
                         Ctl<SplitContainer>(oper, "splitContainer1").Panel1.Controls.OfType<Button>().Select(b => b.Text));
                 }
             }

@@ -31,7 +31,7 @@ namespace ZalneVik.BLL
             {
                 return 1;
             }
-            if (!Directory.Exists(oFilePath))
+            if (((oFilePath ?? "").Trim() != "") && !Directory.Exists(oFilePath))
             {
                 Directory.CreateDirectory(oFilePath);
             }

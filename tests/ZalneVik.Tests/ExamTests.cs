@@ -390,6 +390,15 @@ namespace ZalneVik.Tests
             Assert.Equal(score < 10, cp.uErrInfo.Contains("×"));
         }
 
+        [Theory]
+        [InlineData("R>", "abab", "ab", true)]     //右包含：前面也出现过参考答案
+        [InlineData("<R", "ab", "abab", true)]     //右被包含
+        [InlineData("N=", "-95", "-100", false)]  //负数参考值按绝对值算误差
+        public void Rule_CompareTypes(string compType, string userData, string answerData, bool expected)
+        {
+            Assert.Equal(expected, PingRule.ComPare(compType, userData, answerData));
+        }
+
         [Fact]
         public void Rule_SecondHandIn_ShownButNotRecorded()
         {

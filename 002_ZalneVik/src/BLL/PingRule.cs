@@ -104,12 +104,12 @@ namespace ZalneVik.BLL
                     break;
                 //右包含
                 case "R>":
-                    // Ends-with test: the first match has to start exactly n characters in. For
-                    // example, "xyzab" ending in "ab" gives n = 3 and IndexOf 3.
+                    // Ends-with test: the last match has to start exactly n characters in. For
+                    // example, "xyzab" ending in "ab" gives n = 3 and LastIndexOf 3.
                     n = userData.Length - answerData.Length;
                     if (n >= 0)
                     {
-                        if (userData.IndexOf(answerData) - n == 0)
+                        if (userData.LastIndexOf(answerData) - n == 0)
                             result = true;
                     }
                     break;
@@ -133,7 +133,7 @@ namespace ZalneVik.BLL
                     n = answerData.Length - userData.Length;
                     if (n >= 0)
                     {
-                        if (answerData.IndexOf(userData) - n == 0)
+                        if (answerData.LastIndexOf(userData) - n == 0)
                             result = true;
                     }
                     break;
@@ -196,7 +196,7 @@ namespace ZalneVik.BLL
                     // Tolerance check. Exact values pass. Otherwise the difference must be under
                     // 10 and under 1% of the reference, e.g. reference 200 and answer 201 gives
                     // 1/200 = 0.005, which passes. A reference of 0 is divided by 100 instead.
-                    double largeData = aDataN;
+                    double largeData = Math.Abs(aDataN);
                     if (largeData == 0)
                         largeData = 100;
                     double compR = Math.Abs(userDataN - aDataN);

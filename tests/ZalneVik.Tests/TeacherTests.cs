@@ -151,6 +151,9 @@ namespace ZalneVik.Tests
                 Assert.Equal(1, new DataFileService().initMd5FileXml("W01"));
                 Assert.Equal(1, DataFileService.initFileFromDataOrWeb("030102", "W01"));
                 Assert.Equal(DataFileService.getFileMd5FromXml("030102", "W01"), Teacher.Md5(file));
+                File.WriteAllText(Teacher.L(file), "changed");   //本地文件与列表不符时从网站重新下载
+                Assert.Equal(1, DataFileService.initFileFromDataOrWeb("030102", "W01"));
+                Assert.Equal(DataFileService.getFileMd5FromXml("030102", "W01"), Teacher.Md5(file));
             }));
         }
 

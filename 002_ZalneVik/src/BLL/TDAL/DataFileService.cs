@@ -590,7 +590,8 @@ namespace ZalneVik.BLL.TDAL
                     httpFile = CommonData.fileWebUrl + fileCode;
                 }
             }
-            if (!File.Exists(localFile) || new FileSystemOperation().GetFilenSize(localFile) < 5)
+            if (!File.Exists(localFile) || new FileSystemOperation().GetFilenSize(localFile) < 5
+                || (fileCode != ConfigFile.getFileCodeByPath(ConfigFile.getMd5ListFile(areaclass)) && jugeFileByMd5(fileCode, areaclass) <= 0))
             {
                 FileSystemOperation.isRemote = -1;//直接连接
                 if (isTxt == 1)

@@ -247,10 +247,10 @@ namespace ZalneVik.BLL.TDAL
                 List<int> usedList = qc0.qNoTeacherList;
 
                 int qUsedCount = usedList.Count;  //只能用这里的题目
-                // With no teacher list, qUsedCount becomes 1 only to avoid modulo by zero. The
-                // usedList[t0] lookup below would still throw on the empty list.
+                // With no teacher list, qUsedCount becomes qMax, so any question of the class may
+                // be drawn instead of a usedList entry.
                 if (qUsedCount == 0)
-                    qUsedCount = 1;
+                    qUsedCount = qMax;
 
                 for (int j = 0; j < oCount; j++)
                 {
@@ -262,7 +262,7 @@ namespace ZalneVik.BLL.TDAL
                     {
                         t0 = (rTime.Next(99, 29939)) % qUsedCount;
                         //指定的
-                        t0 = usedList[t0];
+                        t0 = usedList.Count > 0 ? usedList[t0] : t0 + 1;
                     }
                    
                     exam100 = exam100 + t0 + ",";

@@ -42,7 +42,7 @@ namespace ZalneVik.BLL.TDAL
 
         /// <summary>
         /// Copies all current records into historykaoshi, then empties kaoshi. It returns the
-        /// copied row count. If the copy fails, Update throws before the delete runs.
+        /// copied row count. Copy and delete run in one transaction, so nothing is deleted unless copied.
         /// </summary>
         public int KaoshiToHis()
         {
@@ -52,11 +52,19 @@ namespace ZalneVik.BLL.TDAL
             if (kList.Count < 1) return 0;
             
             // Needs historykaoshi to have the same column layout as kaoshi, because of SELECT *.
-            string iSql = "INSERT INTO historykaoshi SELECT * FROM kaoshi";
-            int objReader = MySql_Helper.Update(CommonData.conStringJiaoData, iSql, null);
-            iSql = "DELETE FROM kaoshi WHERE 1=1";
-            int objReader1 = MySql_Helper.Update(CommonData.conStringJiaoData, iSql, null);
-            return objReader;
+            using (MySqlConnection conn = new MySqlConnection(CommonData.conStringJiaoData))
+            {
+                conn.Open();
+                using (MySqlTransaction tran = conn.BeginTransaction(System.Data.IsolationLevel.Serializable))
+                {
+                    string iSql = "INSERT INTO historykaoshi SELECT * FROM kaoshi";
+                    int objReader = new MySqlCommand(iSql, conn, tran).ExecuteNonQuery();
+                    iSql = "DELETE FROM kaoshi WHERE 1=1";
+                    new MySqlCommand(iSql, conn, tran).ExecuteNonQuery();
+                    tran.Commit();
+                    return objReader;
+                }
+            }
         }
         /// <summary>
         /// Flags every record of this user as repeat. CheckRepeat ignores flagged rows, so its
@@ -108,10 +116,10 @@ namespace ZalneVik.BLL.TDAL
                     new MySql.Data.MySqlClient.MySqlParameter ("@k_memo",paraKaoshi.memo),
                     new MySql.Data.MySqlClient.MySqlParameter ("@k_scorelist",Common.StringOper.GetLeftStr(paraKaoshi.scorelist,500)),
                     new MySql.Data.MySqlClient.MySqlParameter ("@k_userMemo",paraKaoshi.userMemo)};
-            MySql_Helper.UpdateByProcedure(CommonData.conStringJiaoData, "saveKaoshi", parameters);
-            // Always returns 1. When no connection is available, UpdateByProcedure returns 0 and
-            // this method still reports 1.
-            return 1;
+            int modRow = MySql_Helper.UpdateByProcedure(CommonData.conStringJiaoData, "saveKaoshi", parameters);
+            // Returns 1 when stored. When no connection is available, UpdateByProcedure returns 0 and
+            // this method reports 0.
+            return modRow > 0 ? 1 : 0;
         }
 
         private static List<Kaoshi> GetKaoshiBySql(string sql, MySql.Data.MySqlClient.MySqlParameter[] param = null)
@@ -142,7 +150,7 @@ namespace ZalneVik.BLL.TDAL
                         score = formatscore(objReader["score"]),
                         memo = objReader["memo"].ToString(),
                         scorelist = objReader["scorelist"].ToString(),
-                        userMemo = formatscore(objReader["userMemo"])
+                        userMemo = objReader["userMemo"].ToString()
                     });
                 } while (objReader.Read());
             objReader.Close();

@@ -60,8 +60,17 @@ namespace ZalneVik.BLL.TDAL
         }
         public int DelPCByNoList(string noJson)
         {
-            string strSql = "DELETE FROM syspc WHERE pcNo in(" + noJson + ")";
-            int iResult = MySql_Helper.Update(CommonData.conStringJiaoData, strSql, null);
+            string[] noArr = noJson.Split(',');
+            List<string> names = new List<string>();
+            List<MySqlParameter> parameters = new List<MySqlParameter>();
+            for (int i = 0; i < noArr.Length; i++)
+            {
+                string name = "@pcNo" + i;
+                names.Add(name);
+                parameters.Add(new MySqlParameter(name, noArr[i].Trim().Trim('\'', '"')));
+            }
+            string strSql = "DELETE FROM syspc WHERE pcNo in(" + string.Join(",", names.ToArray()) + ")";
+            int iResult = MySql_Helper.Update(CommonData.conStringJiaoData, strSql, parameters.ToArray());
             return iResult;
         }
         public int InitConntimes(string timesTxt, int maxn)

@@ -19,8 +19,16 @@ namespace ZalneVik.BLL.TDAL
         }
         public int DelUserByNoList(string noJson)
         {
-            string strSql = "DELETE FROM sysuser WHERE userNo in("+noJson+")" ;
-            int iResult = MySql_Helper.Update(CommonData.conStringJiaoData, strSql, null);
+            string[] nos = noJson.Split(',');
+            string[] names = new string[nos.Length];
+            MySqlParameter[] parameters = new MySqlParameter[nos.Length];
+            for (int i = 0; i < nos.Length; i++)
+            {
+                names[i] = "@no" + i;
+                parameters[i] = new MySqlParameter(names[i], nos[i].Trim().Trim('\'', '"'));
+            }
+            string strSql = "DELETE FROM sysuser WHERE userNo in(" + string.Join(",", names) + ")" ;
+            int iResult = MySql_Helper.Update(CommonData.conStringJiaoData, strSql, parameters);
             return iResult;
         }
         public int AddUserFromExcel(string userdata)

@@ -82,10 +82,10 @@ namespace ZalneVik
                 Rectangle ScreenArea = Screen.GetWorkingArea(oFrom);
                 int w = ScreenArea.Width;
                 int h = ScreenArea.Height;
-                if(sysCtrlFace.cWidth == 0) sysCtrlFace.cWidth = 1366;
-                if(sysCtrlFace.cHeight == 0) sysCtrlFace.cHeight = 720;
-                wRate = w*1.0 / sysCtrlFace.cWidth;
-                hRate = h*1.0 / sysCtrlFace.cHeight;
+                if(sysCtrlFace != null && sysCtrlFace.cWidth == 0) sysCtrlFace.cWidth = 1366;
+                if(sysCtrlFace != null && sysCtrlFace.cHeight == 0) sysCtrlFace.cHeight = 720;
+                wRate = w*1.0 / (sysCtrlFace != null ? sysCtrlFace.cWidth : 1366);
+                hRate = h*1.0 / (sysCtrlFace != null ? sysCtrlFace.cHeight : 720);
                 oFrom.Width = w;
                 oFrom.Height = h;
                 oFrom.Location = new System.Drawing.Point(ScreenArea.Left, ScreenArea.Top);
@@ -117,8 +117,8 @@ namespace ZalneVik
                 ZalneVik.Models.SysCtrlFace sysCtrlFace = ZalneVik.BLL.SysCtrlFaceManager.GetCtrlFaceByName(paraCtrl.Name);
                 if (sysCtrlFace != null)
                 {
+                    if (sysCtrlFace.cTag == null) sysCtrlFace.cTag = "nono";
                     paraCtrl.Tag = sysCtrlFace.cTag;
-                    if (paraCtrl.Tag == null) paraCtrl.Tag = "nono";
                     if (sysCtrlFace.cTag.IndexOf("noautosize") >= 0 && paraCtrl is Label)
                     {
                         ((Label)paraCtrl).AutoSize = false;

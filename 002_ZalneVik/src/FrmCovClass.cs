@@ -176,11 +176,13 @@ namespace ZalneVik
             dGridUnitDetail.Columns["eGoodScore"].HeaderText = "成绩";
 
             DataGridViewButtonColumn dCol = new DataGridViewButtonColumn();
+            dCol.Name = "colUnitQrButton";
             dCol.FillWeight = 16;
             dCol.HeaderText = "二维码";
             dCol.UseColumnTextForButtonValue = true; //将列的Text作为按钮上的文本
             dCol.Text = "生成二维码";
-            dGridUnitDetail.Columns.Add(dCol);
+            if (!dGridUnitDetail.Columns.Contains(dCol.Name))
+                dGridUnitDetail.Columns.Add(dCol);
         }
 
         private void dGridUnitList_CellClick(object sender, DataGridViewCellEventArgs e)

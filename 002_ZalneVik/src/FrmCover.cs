@@ -266,6 +266,7 @@ namespace ZalneVik
         {
             FileSystemOperation.WriteLog(logFile, "timer1", "_readkm", "", "");
             readKmdm();
+            if (this.IsDisposed) return;
             // A code shorter than 4 characters means no subject was found. The method stops here,
             // and the timer stays off.
             if (CommonData.kmdm.Length < 4)
@@ -297,6 +298,7 @@ namespace ZalneVik
             {
                 MessageBox.Show("请点确定按钮，尝试连接下载-kmlist！");
                 timer1Tick();
+                return;
             }
             //下载题库数据部分
             FileSystemOperation.WriteLog(logFile, "timer1-kmfiles ", " pre", "", "");
@@ -312,6 +314,7 @@ namespace ZalneVik
             {
                 MessageBox.Show("请点确定按钮，尝试连接下载-kmfiles！");
                 timer1Tick();
+                return;
             }            
             //下载题类文件列表
             List<string> classIdList = new QuesClassService().GetQClassList();
@@ -330,6 +333,7 @@ namespace ZalneVik
             {
                 MessageBox.Show("请点确定按钮，尝试连接下载-fmlist！");
                 timer1Tick();
+                return;
             }
             //下载菜单封面数据部分
             FileSystemOperation.WriteLog(logFile, "timer1-facefiles ", " pre", "", "");
@@ -340,6 +344,7 @@ namespace ZalneVik
             {
                 MessageBox.Show("请点确定按钮，尝试连接下载-fmfiles！");
                 timer1Tick();
+                return;
             }
             FileSystemOperation.WriteLog(logFile, "timer1-syslist ", " pre", "", "");
             resDown = new DataFileService().initMd5FileXml("sysdll");
@@ -350,6 +355,7 @@ namespace ZalneVik
             {
                 MessageBox.Show("请点确定按钮，尝试连接下载-syslist！"); frmTimer1 = 100;
                 timer1Tick();
+                return;
             }
             FileSystemOperation.WriteLog(logFile, "timer1-sysfiles ", " pre", "", "");
             // The system files are the last download. After them the full initialisation and the

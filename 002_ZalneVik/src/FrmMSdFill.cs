@@ -147,6 +147,11 @@ namespace ZalneVik
         }
         public void showCurQues(int curId)
         {
+            if (curId < 0)
+            {
+                panFillContent.Controls.Clear();
+                return;
+            }
             //填空题 第
             this.Text = "填空题 第" + (curId + 1) + "题[" + ((Question)(CommonData.curPaperList[curId])).qClass + "," + ((Question)(CommonData.curPaperList[curId])).qNo.ToString() + "]";
             if (CommonData.curPaperList[CommonData.curQuesId].uSign)

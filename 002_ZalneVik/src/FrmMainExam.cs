@@ -1463,7 +1463,7 @@ namespace ZalneVik
             {
                 if (ob is TextBox)
                 {
-                    if (abcd.IndexOf(ob.Tag.ToString()) == 0)
+                    if (abcd.IndexOf(ob.Tag.ToString() + "=") == 0)
                     {
                         ob.Text = StringOper.GetRightStr(abcd, "=");
                         ob.Enabled = false;
@@ -1485,7 +1485,7 @@ namespace ZalneVik
             {
                 if (ob is TextBox)
                 {
-                    if (abcd.IndexOf(ob.Tag.ToString()) == 0)
+                    if (abcd.IndexOf(ob.Tag.ToString() + "=") == 0)
                     {
                         if (((CheckBox)sender).Checked)
                         {
@@ -1770,7 +1770,6 @@ namespace ZalneVik
         public void closeExam()
         {
             // The Close call goes through FrmMainExam_FormClosing, which may cancel it.
-            CloseExe();
             Close();//继续关闭做题界面
         }
 
@@ -1801,6 +1800,7 @@ namespace ZalneVik
                     // Marking the exam submitted keeps any later close of this form from asking
                     // again.
                     CommonData.isJiaoJuan = true;
+                    CloseExe();
                     new InitializationManager().delUserPath();
                     objFrmCover.Show();
                 }
@@ -1808,6 +1808,7 @@ namespace ZalneVik
             else
             {
 
+                CloseExe();
                 new InitializationManager().delUserPath();
                 objFrmCover.Show();
             }

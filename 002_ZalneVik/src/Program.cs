@@ -98,13 +98,14 @@ static void Main() {
            SetForegroundWindow(instance.MainWindowHandle);
        }
 /// <summary>
-/// Negative when the file is missing or its version string sorts before newVer.
+/// Negative when the file is missing or its version is lower than newVer.
 /// </summary>
 static int chckVer(string fileName,string newVer) {
     if (!File.Exists( fileName)) return -1;
     FileVersionInfo ver = FileVersionInfo.GetVersionInfo(fileName);
-    string oldVer = ver.FileVersion;
-    int res= string.Compare(oldVer, newVer);
+    if (ver.FileVersion == null) return 0;
+    Version oldVer = new Version(ver.FileMajorPart, ver.FileMinorPart, ver.FileBuildPart, ver.FilePrivatePart);
+    int res= oldVer.CompareTo(new Version(newVer));
     return res;
 }
 /// <summary>  

@@ -27,9 +27,9 @@ namespace ValriNo
             // "a.accdb.xml".
             accXmlFile = path + ".xml";
 
+            Process p = new Process();
             try
             {
-                Process p = new Process();
                 p.StartInfo.CreateNoWindow = true;
                 p.StartInfo.UseShellExecute = false;
                 // The helper program is looked up in the current working directory, not the
@@ -45,8 +45,8 @@ namespace ValriNo
 
             int timeLimit = 0;
             // Polls once a second for the export file, giving up after 20 tries, about 20 seconds.
-            // The loop ends as soon as the file exists.
-            while ( !File.Exists(accXmlFile) && (timeLimit < 20) )
+            // The loop ends once the file exists and the helper has exited.
+            while ( (!File.Exists(accXmlFile) || !p.HasExited) && (timeLimit < 20) )
             {
                 Thread.Sleep(1000);
                 timeLimit++;

@@ -496,8 +496,11 @@ namespace ValriNo
             }
             if (secNodes.Count == 0)
             {
+                secPr = new SectPr[1];
+                secPr[0] = new SectPr();
                 secPr[0].SectNode = null;
                 secPr[0].sectNO = 0;
+                secPr[0].sectText = secTxts[0];
             }
             return secPr;
         }
@@ -675,7 +678,7 @@ namespace ValriNo
                 string catalogAnchor = Common.XMLHelper.GetSonStringByXpath(pgphNodes[i],
                     "w:hyperlink/@w:anchor", "w", xmlNsDef, "0", "0", "0", "0");
                 string catalogInstr = Common.XMLHelper.GetSonStringByXpath(pgphNodes[i],
-                    "//w:r/w:instrText", "w", xmlNsDef, "0", "0", "0", "0");
+                    "w:r/w:instrText", "w", xmlNsDef, "0", "0", "0", "0");
                 bool isCatalog = catalogAnchor.Length > 5
                     && catalogAnchor.Substring(0, 4) == "_Toc" && fType == "body";
 
@@ -699,7 +702,7 @@ namespace ValriNo
                 }
 
                 #region 计数此段落对应节
-                sn = Common.XMLHelper.GetSonNodeByXpath(pgphNodes[i], "//w:sectPr", "w", xmlNsDef, "0", "0", "0", "0");
+                sn = Common.XMLHelper.GetSonNodeByXpath(pgphNodes[i], "w:pPr/w:sectPr", "w", xmlNsDef, "0", "0", "0", "0");
                 if (sn != null)
                 {
                     sectNum++;
@@ -1463,7 +1466,8 @@ namespace ValriNo
                             {
                                 tTexts.Append(this.paragraphs[t].paraText);
                             }
-                            int tPos = tTexts.ToString().IndexOf(paraText);
+                            int tPos = tTexts.ToString().IndexOf(paraText, StringComparison.OrdinalIgnoreCase);
+                            if (tPos < 0) break;
                             int tLen = tTexts.ToString().Length - tPos;
                             if (tLen > 100) tLen = 100;
                             myValue = tTexts.ToString().Substring(tPos, tLen);
@@ -1938,11 +1942,11 @@ namespace ValriNo
             {
                 // 取得word的属性
                 string svrValue = tmpWordList[posWord];
-                string exePath = @"//w:r[position()>=" + posWord + @"]/w:t[contains(text(),'" + svrValue + @"')]";
+                string exePath = @".//w:r[position()>=" + posWord + @"]/w:t[contains(text()," + XPathLiteral(svrValue) + @")]";
                 XmlNode curNode = Common.XMLHelper.GetSonNodeByXpath(gNode, exePath, "w", xmlNsDef, "0", "0", "0", "0");
                 if (curNode == null)
                 {
-                    exePath = @"//w:r/w:t[contains(text(),'" + svrValue + @"')]";
+                    exePath = @".//w:r/w:t[contains(text()," + XPathLiteral(svrValue) + @")]";
                     curNode = Common.XMLHelper.GetSonNodeByXpath(gNode, exePath, "w", xmlNsDef, "0", "0", "0", "0");
                 }
                 if (curNode != null)
@@ -1955,13 +1959,21 @@ namespace ValriNo
                 }
                 if (curNode == null)
                 {
-                    exePath = @"//w:rPr";
+                    exePath = @".//w:rPr";
                     curNode = Common.XMLHelper.GetSonNodeByXpath(gNode, exePath, "w", xmlNsDef, "0", "0", "0", "0");
                 }
 
                 myValue = GetFontValue(curNode, propertyname);
                 return myValue;
             }
+        }
+        /// <summary>
+        /// 生成XPath字符串字面量
+        /// </summary>
+        private static string XPathLiteral(string value)
+        {
+            if (value.IndexOf('\'') < 0) return "'" + value + "'";
+            return "concat('" + value.Replace("'", "',\"'\",'") + "')";
         }
         /// <summary>
         /// 按顺序位置来获取字体样式
@@ -1987,7 +1999,7 @@ namespace ValriNo
 
                 if (wPos >= wordsNo)
                 {
-                    curNode = curNode = Common.XMLHelper.GetSonNodeByXpath(wNodeList[i], @"//w:rPr", "w", xmlNsDef, "0", "0", "0", "0");
+                    curNode = curNode = Common.XMLHelper.GetSonNodeByXpath(wNodeList[i], @"w:rPr", "w", xmlNsDef, "0", "0", "0", "0");
                     i = wNodeList.Count + 2;
                     Common.FileSystemOperation.WriteFile("txtbyno.txt", tmpWords, "GB2312");
                     break;
@@ -2325,12 +2337,12 @@ namespace ValriNo
                     if (propertyname == "FTED") fnetWhich = "end";
                     // 存储在document.xml中的标签
                     gNode = rPrfontNode.ParentNode.PreviousSibling;
-                    gNode = Common.XMLHelper.GetSonNodeByXpath(gNode, @"//w:" + fnetWhich + "noteReference", "w", xmlNsDef, "0", "0", "0", "0");
+                    gNode = Common.XMLHelper.GetSonNodeByXpath(gNode, @".//w:" + fnetWhich + "noteReference", "w", xmlNsDef, "0", "0", "0", "0");
                     if (gNode == null)
                     {
                         gNode = rPrfontNode.ParentNode.ParentNode;
                     }
-                    gNode = Common.XMLHelper.GetSonNodeByXpath(gNode, @"//w:" + fnetWhich + "noteReference", "w", xmlNsDef, "0", "0", "0", "0");
+                    gNode = Common.XMLHelper.GetSonNodeByXpath(gNode, @".//w:" + fnetWhich + "noteReference", "w", xmlNsDef, "0", "0", "0", "0");
                     string fnetID = Common.XMLHelper.GetTextAttrByNameAndNode(gNode, "w:id");
                     // 脚注相应的word名据文件是否存在应该是footnotes.xml，读取其内容
                     string fnetFile = this.zipFilePath + @"word/" + fnetWhich + "notes.xml";
@@ -3703,7 +3715,7 @@ namespace ValriNo
             if (!FileOpen(path)) return "错误！";
 
             if (this.docDrawings == null) this.docDrawings = this.GetDrawings(this.zipFilePath + @"word/document.xml");
-            for (int i = 0; i < this.docDrawings.Length; i++)
+            for (int i = 0; this.docDrawings != null && i < this.docDrawings.Length; i++)
             {
                 result.Append(i + 1);
                 result.Append("\t");

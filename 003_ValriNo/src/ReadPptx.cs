@@ -50,6 +50,7 @@ namespace ValriNo
             }
             // pptSlides is null when the presentation lists no slides. Queries that index it
             // expect at least one slide.
+            layoutSlides = null;
             pptSlides = GetSlides();
             return(true);
         }
@@ -107,7 +108,7 @@ namespace ValriNo
         // 2016.12.03 增加使用Target提取ID
         private Slide[] GetLOSlides()//slideLayouts
         {
-            // The layout list is cached for the lifetime of this reader. Repeated layout queries
+            // The layout list is cached for the currently opened file. Repeated layout queries
             // do not re-read the master rels.
             if (layoutSlides != null)
                 return layoutSlides;
@@ -1140,7 +1141,7 @@ namespace ValriNo
                     xpath = "p:presentationPr/p:showPr/p:extLst/p:ext";
                     nodePresPropShowPr = XMLHelper.GetXmlNodeByXpath(presPropFile, xpath, "p", ReadPptx.xmlNsDef, "0", "0", "0", "0", "0", "0");
                     userValue = XMLHelper.GetSonStringByXpath(nodePresPropShowPr,
-                        "p14:laserClr/a:srgbClr@val", "p14", p14URL,
+                        "p14:laserClr/a:srgbClr/@val", "p14", p14URL,
                         "a", xmlNsA, "0", "0", "0", "0");
                     break;
                 case "FYMD":
@@ -2410,25 +2411,25 @@ namespace ValriNo
                     userValue = XMLHelper.GetXmlStringOutByNode(tmpSpar);
                     break;
                 case "FMFC":
-                    xpath = "a:solidFill/a:*[contains(name(),'Clr')]";
+                    xpath = "p:spPr/a:solidFill/a:*[contains(name(),'Clr')]";
                     tmpSpar = XMLHelper.GetSonNodeByXpath(pptShape.spNode, xpath, "p", ReadPptx.xmlNsDef,
                              "a", ReadPptx.xmlNsA, "0", "0", "0", "0");
                     userValue = XMLHelper.GetTextAttrByNameAndNode(tmpSpar, "val");
                     break;
                 case "FMFS":
-                    xpath = "a:solidFill";
+                    xpath = "p:spPr/a:solidFill";
                     tmpSpar = XMLHelper.GetSonNodeByXpath(pptShape.spNode, xpath, "p", ReadPptx.xmlNsDef,
                              "a", ReadPptx.xmlNsA, "0", "0", "0", "0");
                     userValue = XMLHelper.GetXmlStringOutByNode(tmpSpar);
                     break;
                 case "BLIP":
-                    xpath = "a:blipFill/a:blip";
-                    tmpSpar = XMLHelper.GetSonNodeByXpath(pptShape.spNode, xpath, "a", ReadPptx.xmlNsA, "0", "0", "0", "0", "0", "0");
+                    xpath = "p:blipFill/a:blip";
+                    tmpSpar = XMLHelper.GetSonNodeByXpath(pptShape.spNode, xpath, "p", ReadPptx.xmlNsDef, "a", ReadPptx.xmlNsA, "0", "0", "0", "0");
                     userValue = (tmpSpar == null) ? "0" : "1";
                     break;
                 case "FMIP":
-                    xpath = "a:blipFill/a:blip";
-                    tmpSpar = XMLHelper.GetSonNodeByXpath(pptShape.spNode, xpath, "a", ReadPptx.xmlNsA, "0", "0", "0", "0", "0", "0");
+                    xpath = "p:blipFill/a:blip";
+                    tmpSpar = XMLHelper.GetSonNodeByXpath(pptShape.spNode, xpath, "p", ReadPptx.xmlNsDef, "a", ReadPptx.xmlNsA, "0", "0", "0", "0");
                     if (tmpSpar == null)
                         return "0";
                     rid = XMLHelper.GetTextAttrByNameAndNode(tmpSpar, "r:embed");
@@ -2439,7 +2440,7 @@ namespace ValriNo
                     userValue = new FileSystemOperation().GetPicSizeStr(imgFiles);
                     break;
                 case "FMFT":
-                    xpath = "p:spPr/a:solidFill/a:*[contains(name(),'Clr')]/a:alpha/@val|a:blipFill/a:blip/a:alphaModFix/@amt";
+                    xpath = "p:spPr/a:solidFill/a:*[contains(name(),'Clr')]/a:alpha/@val|p:blipFill/a:blip/a:alphaModFix/@amt";
                     userValue = XMLHelper.GetSonStringByXpath(pptShape.spNode, xpath, "p", ReadPptx.xmlNsDef,
                             "a", ReadPptx.xmlNsA, "0", "0", "0", "0");
                     break;

@@ -84,8 +84,8 @@ namespace ValriNo
             }
 
             // A trailing backslash is added here, so the single-character markers below are
-            // compared as "$\\", "!\\" and so on, and only the prefix branches match a
-            // one-character marker.
+            // compared as "$\\", "!\\" and so on, and apart from "!\\" only the prefix branches
+            // match a one-character marker.
             if (SingleFile != "") SingleFile += "\\";
             pathLocal = SingleFile;
             pathLocalsoft = Application.StartupPath + "\\zxrddata\\";
@@ -97,7 +97,7 @@ namespace ValriNo
             {
                 pathLocal = pathLocalappdata;
             }
-            else if (pathLocal == "!")
+            else if (pathLocal == "!\\")
             {
                 pathLocal = Application.StartupPath + "\\";
             }
@@ -504,9 +504,10 @@ Common.StringOper.GetLeftStr(pathLocal, 1) == "$")
                 process7z.StartInfo.FileName = winRarPath;
                 process7z.StartInfo.Arguments = StrDOSCommand.ToString();
                 process7z.Start();
-                // The extractor is started but not waited for; the folder is listed after a fixed
-                // half second, so a large or slow archive may be listed only partly or as empty.
-                Thread.Sleep(500);
+                // The extractor's output is drained and the folder is listed once it has exited.
+                process7z.BeginOutputReadLine();
+                process7z.BeginErrorReadLine();
+                process7z.WaitForExit();
                 nameOfStr = new FileSystemOperation().ReadFoldList(resultPathWin);
             }
             catch

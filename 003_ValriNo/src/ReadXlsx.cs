@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using Common;
 using System.Xml;
 namespace ValriNo
@@ -65,6 +66,8 @@ namespace ValriNo
             zipFilePath = zipFilePath.Replace("\\", "/") + "/XLSX" + DateTime.Now.ToString("mmss") + StringOper.InitRandNum(15) + "/";
             FileSystemOperation filesystemoperation = new FileSystemOperation();
             filesystemoperation.UnZipFile(xlsFileName, zipFilePath);
+            sheets = null;
+            cellXfsArr = null;
             sheets = GetSheets();
             if (sheets == null) return false;
             sharedStrings = GetSharedStrings();
@@ -190,8 +193,8 @@ namespace ValriNo
         /// Rebuilds a shared formula for a follower cell by text substitution. The master cell's
         /// column letter becomes the follower's, then the master's row digits become the
         /// follower's. Example: master C2 holding "A2*B2", follower C5, gives "A5*B5" (column C to
-        /// C, row 2 to 5). Every occurrence of those strings is replaced, including any inside
-        /// other references or constants.
+        /// C, row 2 to 5). Only occurrences that form part of a relative cell reference are
+        /// replaced.
         /// </summary>
         private string GetSelfFunction(string cellName0, string sRef0,string scourceCell0, string sFunc0)
         {
@@ -203,8 +206,8 @@ namespace ValriNo
             string a1 = cellName.Substring(1);
             string c2 = scourceCell.Substring(0, 1);
             string a2 = scourceCell.Substring(1);
-            string rsfun = sFunc0.Replace(c2, c1);
-            rsfun = rsfun.Replace(a2, a1);
+            string rsfun = Regex.Replace(sFunc0, "(?<![A-Za-z0-9$.])" + Regex.Escape(c2) + "(?=\\$?[0-9])", m => c1);
+            rsfun = Regex.Replace(rsfun, "(?<=(?:^|[^A-Za-z0-9$.])\\$?[A-Za-z]{1,3})" + Regex.Escape(a2) + "(?![0-9])", m => a1);
             return rsfun;
         }
         /// <summary>
@@ -513,14 +516,14 @@ namespace ValriNo
                     if (propertyname == "FUNC") return GetCellFunction(cellNode, curSheet, cellName);
                     if (propertyname == "COMM")
                     {
-                        // Assumes the comments file is numbered after the sheet's position in the
-                        // filtered list, not through the sheet's relationships. With hidden,
-                        // reordered or dropped sheets, that number may name another sheet's
-                        // comments.
-                        xmlFile = zipFilePath + "xl/comments" + curSheetNo + ".xml";
+                        // The comments part is found through the sheet's relationships.
+                        string cRelsFile = FileSystemOperation.GetRelsFile(xmlFile);
+                        xpath = "r:Relationships/r:Relationship[contains(@Target,'comments')]/@Target";
+                        string cTarget = XMLHelper.GetXmlNodeTextByXPath(cRelsFile, xpath, "r", xmlNsPR, "0", "0", "0", "0", "0", "0");
+                        xmlFile = FileSystemOperation.GetTargetFile(cRelsFile, cTarget);
                         string xNs = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
                         xpath = "c:comments/c:commentList/c:comment[@ref='" + cellName + "']";
-                        cellNode = XMLHelper.GetXmlNodeByXpath(xmlFile, xpath, "c", xNs, "0", "0", "0", "0", "0", "0");
+                        cellNode = IsInsideZipFolder(xmlFile) ? XMLHelper.GetXmlNodeByXpath(xmlFile, xpath, "c", xNs, "0", "0", "0", "0", "0", "0") : null;
                         ret = XMLHelper.ReadNodeText(cellNode, "");
                     }
                     else
@@ -1032,9 +1035,7 @@ namespace ValriNo
                 case "ACLS"://x轴标签
                     xpath = "//c:ser/c:cat";
                     node = XMLHelper.GetXmlNodeByXpath(xmlFile, xpath, "c", xmlNs, "0", "0", "0", "0", "0", "0");
-                    // The path starts with "//", so it may select matching points anywhere in the
-                    // document rather than under this cat node.
-                    xmlNodeList = XMLHelper.GetSonNodeListByXpath(node, "//c:pt/c:v", "c", xmlNs, "0", "0", "0", "0", "0", "0");
+                    xmlNodeList = XMLHelper.GetSonNodeListByXpath(node, ".//c:pt/c:v", "c", xmlNs, "0", "0", "0", "0", "0", "0");
                     StringBuilder sb1 = new StringBuilder();
                     foreach (XmlNode icn in xmlNodeList)
                     {
@@ -1050,7 +1051,7 @@ namespace ValriNo
                     foreach (XmlNode ser in xmlNodeList)
                     {
                         node = XMLHelper.GetSonNodeByXpath(ser, "c:val/c:numRef", "c", xmlNs, "0", "0", "0", "0", "0", "0");
-                        xmlNodeList = XMLHelper.GetSonNodeListByXpath(node, "//c:pt/c:v", "c", xmlNs, "0", "0", "0", "0", "0", "0");
+                        xmlNodeList = XMLHelper.GetSonNodeListByXpath(node, ".//c:pt/c:v", "c", xmlNs, "0", "0", "0", "0", "0", "0");
                         foreach (XmlNode icn in xmlNodeList)
                         {
                             sb2.Append(XMLHelper.GetXmlStringByNode(icn));

@@ -302,7 +302,15 @@ namespace DalneTo
         private string GetPing(string host)
         {
             Ping ping = new Ping();
-            PingReply reply = ping.Send(host);
+            PingReply reply;
+            try
+            {
+                reply = ping.Send(host);
+            }
+            catch (Exception)
+            {
+                return lblIP.Text + "\r\nping " + host + "\r\n请求失败！\r\n请检查：\r\n防火墙是否关闭、网线是否松动、教师机IP是否正确。\r\n";
+            }
 
             StringBuilder sb = new StringBuilder();
             if (reply.Status == IPStatus.Success)

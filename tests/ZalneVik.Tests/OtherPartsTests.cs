@@ -135,6 +135,8 @@ namespace ZalneVik.Tests
             GallaroSNormal sn = new GallaroSNormal();
             Assert.Equal("nocon", sn.GetConSuccess("127.0.0.3", "5166"));
             Assert.Equal(0, sn.Data2SysFile("127.0.0.3", "5166", "sysdll"));
+            using (FrmStart f = new FrmStart())
+                Assert.Contains("请求失败", (string)ExamTests.Call(f, "GetPing", "教师机"));   //填的不是地址
         }
 
         [Fact]

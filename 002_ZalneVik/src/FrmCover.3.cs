@@ -50,12 +50,13 @@ namespace ZalneVik
         
             //最后一列
             DataGridViewButtonColumn btnColumn = new DataGridViewButtonColumn();
+            btnColumn.Name = "colUnitStartButton";
             btnColumn.FillWeight = 16;
             btnColumn.HeaderText = "开始练习";
             btnColumn.UseColumnTextForButtonValue = true;
             btnColumn.Text = "开始练习";
-            // A new button column is added on every call.
-            dGridUnitDetail.Columns.Add(btnColumn);
+            if (!dGridUnitDetail.Columns.Contains(btnColumn.Name))
+                dGridUnitDetail.Columns.Add(btnColumn);
 
         }
         public void SetExamUserScore(UserScore uTmpScore)

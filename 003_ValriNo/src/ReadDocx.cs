@@ -1999,7 +1999,7 @@ namespace ValriNo
 
                 if (wPos >= wordsNo)
                 {
-                    curNode = curNode = Common.XMLHelper.GetSonNodeByXpath(wNodeList[i], @"w:rPr", "w", xmlNsDef, "0", "0", "0", "0");
+                    curNode = Common.XMLHelper.GetSonNodeByXpath(wNodeList[i], @"w:rPr", "w", xmlNsDef, "0", "0", "0", "0");
                     i = wNodeList.Count + 2;
                     Common.FileSystemOperation.WriteFile("txtbyno.txt", tmpWords, "GB2312");
                     break;

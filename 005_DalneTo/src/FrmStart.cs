@@ -262,7 +262,7 @@ namespace DalneTo
                     p.WaitForInputIdle();
                     IntPtr mainWindowHwnd = p.MainWindowHandle; //获得这个窗口的句柄
                     try {//Mono下没有user32，找不到时跳过
-                    ShowWindow(mainWindowHwnd, (int)9);      // 还原窗口
+                    ShowWindow(mainWindowHwnd, 9);      // 还原窗口
                     SetForegroundWindow(mainWindowHwnd);        //设置激活
                     } catch { }
                 }

@@ -262,7 +262,7 @@ namespace DalneTo
                     p.WaitForInputIdle();
                     IntPtr mainWindowHwnd = p.MainWindowHandle; //获得这个窗口的句柄
                     try {//Mono下没有user32，找不到时跳过
-                    ShowWindow(mainWindowHwnd, (int)9);      // 还原窗口
+                    ShowWindow(mainWindowHwnd, 9);      // 还原窗口
                     SetForegroundWindow(mainWindowHwnd);        //设置激活
                     } catch { }
                 }
@@ -302,7 +302,15 @@ namespace DalneTo
         private string GetPing(string host)
         {
             Ping ping = new Ping();
-            PingReply reply = ping.Send(host);
+            PingReply reply;
+            try
+            {
+                reply = ping.Send(host);
+            }
+            catch (Exception)
+            {
+                return lblIP.Text + "\r\nping " + host + "\r\n请求失败！\r\n请检查：\r\n防火墙是否关闭、网线是否松动、教师机IP是否正确。\r\n";
+            }
 
             StringBuilder sb = new StringBuilder();
             if (reply.Status == IPStatus.Success)

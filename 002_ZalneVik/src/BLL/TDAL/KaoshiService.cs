@@ -21,21 +21,10 @@ namespace ZalneVik.BLL.TDAL
         /// </summary>
         public int DelKaoshiByNoList(string noJson)
         {
-            List<string> names = new List<string>();
             List<MySql.Data.MySqlClient.MySqlParameter> paramList = new List<MySql.Data.MySqlClient.MySqlParameter>();
-            // Takes a comma list with optional quotes, e.g. "'a', \"b\"" becomes memo values a and
-            // b. Each value is bound as its own parameter, never placed in the SQL text.
-            string[] items = (noJson ?? "").Split(',');
-            for (int i = 0; i < items.Length; i++)
-            {
-                string item = items[i].Trim().Trim('\'', '"');
-                if (item.Length == 0) continue;
-                string name = "@memo" + paramList.Count;
-                names.Add(name);
-                paramList.Add(new MySql.Data.MySqlClient.MySqlParameter(name, item));
-            }
+            string names = MySql_Helper.InListParams(noJson, "@memo", paramList);
             if (paramList.Count == 0) return 0;
-            string iSql = "DELETE FROM kaoshi WHERE memo in(" + string.Join(",", names) + ")";
+            string iSql = "DELETE FROM kaoshi WHERE memo in(" + names + ")";
             int objReader = MySql_Helper.Update(CommonData.conStringJiaoData, iSql, paramList.ToArray());
             return objReader;
         }

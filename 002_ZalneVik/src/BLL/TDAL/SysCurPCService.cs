@@ -60,16 +60,8 @@ namespace ZalneVik.BLL.TDAL
         }
         public int DelPCByNoList(string noJson)
         {
-            string[] noArr = noJson.Split(',');
-            List<string> names = new List<string>();
             List<MySqlParameter> parameters = new List<MySqlParameter>();
-            for (int i = 0; i < noArr.Length; i++)
-            {
-                string name = "@pcNo" + i;
-                names.Add(name);
-                parameters.Add(new MySqlParameter(name, noArr[i].Trim().Trim('\'', '"')));
-            }
-            string strSql = "DELETE FROM syspc WHERE pcNo in(" + string.Join(",", names.ToArray()) + ")";
+            string strSql = "DELETE FROM syspc WHERE pcNo in(" + MySql_Helper.InListParams(noJson, "@pcNo", parameters) + ")";
             int iResult = MySql_Helper.Update(CommonData.conStringJiaoData, strSql, parameters.ToArray());
             return iResult;
         }

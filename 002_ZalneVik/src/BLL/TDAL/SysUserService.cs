@@ -19,16 +19,9 @@ namespace ZalneVik.BLL.TDAL
         }
         public int DelUserByNoList(string noJson)
         {
-            string[] nos = noJson.Split(',');
-            string[] names = new string[nos.Length];
-            MySqlParameter[] parameters = new MySqlParameter[nos.Length];
-            for (int i = 0; i < nos.Length; i++)
-            {
-                names[i] = "@no" + i;
-                parameters[i] = new MySqlParameter(names[i], nos[i].Trim().Trim('\'', '"'));
-            }
-            string strSql = "DELETE FROM sysuser WHERE userNo in(" + string.Join(",", names) + ")" ;
-            int iResult = MySql_Helper.Update(CommonData.conStringJiaoData, strSql, parameters);
+            List<MySqlParameter> parameters = new List<MySqlParameter>();
+            string strSql = "DELETE FROM sysuser WHERE userNo in(" + MySql_Helper.InListParams(noJson, "@no", parameters) + ")" ;
+            int iResult = MySql_Helper.Update(CommonData.conStringJiaoData, strSql, parameters.ToArray());
             return iResult;
         }
         public int AddUserFromExcel(string userdata)

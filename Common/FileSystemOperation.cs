@@ -575,6 +575,16 @@ namespace Common
         }
 
         /// <summary>
+        /// 启动程序或打开网址、文件夹；打不开时记入程序目录的 openfile.txt（记录名 logTag，
+        /// 记下参数，没有参数时记下 fileName），不抛出
+        /// </summary>
+        public static void StartOrLog(string logTag, string fileName, string arguments = "")
+        {
+            try { Process.Start(fileName, arguments); }
+            catch (Exception e0) { WriteLog(System.Windows.Forms.Application.StartupPath + "\\openfile.txt", logTag, e0.Message, arguments == "" ? fileName : arguments, ""); }
+        }
+
+        /// <summary>
         /// 评分前关闭编辑器和 Office 类程序，以便读取它们的文件
         /// </summary>
         public void CloseExeForPing()

@@ -110,7 +110,7 @@ namespace ZalneVik
         }
         private void lblIsReg_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            try { Process.Start("explorer.exe", Application.StartupPath); } catch (Exception e0) { FileSystemOperation.WriteLog(Application.StartupPath + "\\openfile.txt", "openPath", e0.Message, Application.StartupPath, ""); }
+            FileSystemOperation.StartOrLog("openPath", "explorer.exe", Application.StartupPath);
         }
         //显示单元列表
         private void dGridUnitList_Paint(object sender, PaintEventArgs e)
@@ -183,11 +183,11 @@ namespace ZalneVik
         }
         private void richTextReg_LinkClicked(object sender, LinkClickedEventArgs e)
         {
-            try { Process.Start(e.LinkText); } catch (Exception e0) { FileSystemOperation.WriteLog(Application.StartupPath + "\\openfile.txt", "openLink", e0.Message, e.LinkText, ""); }
+            FileSystemOperation.StartOrLog("openLink", e.LinkText);
         }
         private void richTextHome_LinkClicked(object sender, LinkClickedEventArgs e)
         {
-            try { Process.Start(e.LinkText); } catch (Exception e0) { FileSystemOperation.WriteLog(Application.StartupPath + "\\openfile.txt", "openLink", e0.Message, e.LinkText, ""); }
+            FileSystemOperation.StartOrLog("openLink", e.LinkText);
         }
 
         private void lblgrade_DoubleClick(object sender, EventArgs e)

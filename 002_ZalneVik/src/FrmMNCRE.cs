@@ -101,8 +101,7 @@ namespace ZalneVik
             else
             {
                 string examPath = CommonData.userTruePath;
-                try { if (System.IO.Directory.Exists(examPath)) System.Diagnostics.Process.Start("Explorer.exe", examPath); }
-                catch (Exception e0) { FileSystemOperation.WriteLog(Application.StartupPath + "\\openfile.txt", "openPath", e0.Message, examPath, ""); }
+                if (System.IO.Directory.Exists(examPath)) FileSystemOperation.StartOrLog("openPath", "Explorer.exe", examPath);
             }
         }
 

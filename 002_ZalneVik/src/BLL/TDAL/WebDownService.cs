@@ -1,5 +1,4 @@
 using Common;
-using System.Diagnostics;
 using System.Windows.Forms;
 using ZalneVik.Models;
 
@@ -14,7 +13,7 @@ namespace ZalneVik.BLL.TDAL
             string caption = "下载" + title;
             MessageBox.Show(details, caption, MessageBoxButtons.OK);
             // Runs after the dialog closes, since MessageBox.Show blocks until OK is pressed.
-            try { Process.Start(url); } catch (System.Exception e0) { FileSystemOperation.WriteLog(Application.StartupPath + "\\openfile.txt", "downSoft", e0.Message, url, ""); }
+            FileSystemOperation.StartOrLog("downSoft", url);
         } 
         public string getDownSoftUrl(int soft = 0)
         {

@@ -166,11 +166,6 @@ namespace ZalneVik
             //题目初始                
             panFillContent.Controls.Clear();
 
-            if (curId < 0)
-            {
-                return;
-            }
-
             int iXBegin = 0;
             int iY = 28;//和txtBox一样
             int iXColumnWidth = rTextTKQuestion.Width;

@@ -302,18 +302,18 @@ namespace DalneTo
         private string GetPing(string host)
         {
             Ping ping = new Ping();
-            PingReply reply;
+            PingReply reply = null;
             try
             {
                 reply = ping.Send(host);
             }
             catch (Exception)
             {
-                return lblIP.Text + "\r\nping " + host + "\r\n请求失败！\r\n请检查：\r\n防火墙是否关闭、网线是否松动、教师机IP是否正确。\r\n";
+                //地址无法解析：同请求失败
             }
 
             StringBuilder sb = new StringBuilder();
-            if (reply.Status == IPStatus.Success)
+            if (reply != null && reply.Status == IPStatus.Success)
             {
 
                 sb.AppendLine(lblIP.Text);
@@ -328,7 +328,7 @@ namespace DalneTo
                 sb.AppendLine(string.Format("可以ping通，上面是详情。", reply.Buffer.Length));
                 sb.AppendLine("若不能连接到教师机，请检查教师机防火墙是否关闭。");
             }
-            else if (reply.Status == IPStatus.TimedOut)
+            else if (reply != null && reply.Status == IPStatus.TimedOut)
             {
                 sb.AppendLine(lblIP.Text);
                 sb.AppendLine("ping " + host);

@@ -183,6 +183,7 @@ namespace ZalneVik
             dCol.Text = "生成二维码";
             if (!dGridUnitDetail.Columns.Contains(dCol.Name))
                 dGridUnitDetail.Columns.Add(dCol);
+            dGridUnitDetail.Columns[dCol.Name].Visible = true;
         }
 
         private void dGridUnitList_CellClick(object sender, DataGridViewCellEventArgs e)

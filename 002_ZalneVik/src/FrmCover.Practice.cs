@@ -57,6 +57,7 @@ namespace ZalneVik
             btnColumn.Text = "开始练习";
             if (!dGridUnitDetail.Columns.Contains(btnColumn.Name))
                 dGridUnitDetail.Columns.Add(btnColumn);
+            dGridUnitDetail.Columns[btnColumn.Name].Visible = true;
 
         }
         public void SetExamUserScore(UserScore uTmpScore)

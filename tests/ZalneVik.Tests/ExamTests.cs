@@ -182,8 +182,13 @@ namespace ZalneVik.Tests
             using (Auto auto = new Auto())
             using (FrmCover cover = new FrmCover())
             {
-                //单元一练习一不用注册
-                Call(cover, "stratUnitLx", 1000);
+                //单元一练习一不用注册：单元列表点两次，开始练习按钮列只有一列且可见，点它开始练习
+                Call(cover, "SetUnitDetail", 0);
+                Call(cover, "SetUnitDetail", 0);
+                DataGridView grid = Ctl<DataGridView>(cover, "dGridUnitDetail");
+                DataGridViewButtonColumn btn = grid.Columns.OfType<DataGridViewButtonColumn>().Single();
+                Assert.True(btn.Visible);
+                Call(cover, "dGridUnitDetail_CellClick", grid, new DataGridViewCellEventArgs(btn.Index, 0));
                 FrmMainExam fm = WaitFor<FrmMainExam>();
                 Assert.Equal(examType.unit, CommonData.examType);
                 List<CurPaper> paper = CommonData.curPaperList;

@@ -423,6 +423,17 @@ namespace ZalneVik.Tests
                 Assert.Equal("2024-01-02 10:00:00,80,70,2", ScoreRecord(1000));
             }
         }
+
+        [Fact]
+        public void Rule_Paper_CountFromQuestionNumbers_ClassWithoutRecordIsPlaceholder()
+        {
+            string cls = UnitPaper(1000).qClass;
+            //类型表比题号表长：按题号出 2 题；没有类型记录的题出占位题
+            List<CurPaper> ps = new CurPaperService().GetCurPaperNoDataList(new Examination { eQNoList = "1,2", eClassList = cls + ",Q9," + cls, eValueList = "2", eTypeList = cls, eTypeNum = "2" });
+            Assert.Equal(2, ps.Count);
+            Assert.Equal(cls, ps[0].qClass);
+            Assert.Equal("没有这个题目，请做下一题", ps[1].qCaption);
+        }
         #endregion
     }
 }

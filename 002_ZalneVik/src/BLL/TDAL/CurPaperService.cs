@@ -47,9 +47,8 @@ namespace ZalneVik.BLL.TDAL
             int curBigTypeNo = 0; //qtypeList的序号
             int qHerNo = 1; //当前类题目的序号
 
-            // The loop runs over qclassList, which now has at least as many entries as qnoList.
-            // Extra class entries would index past qnoList.
-            for (int i = 0; i < qclassList.Count; i++)
+            // The loop runs over qnoList, so extra class entries are ignored.
+            for (int i = 0; i < qnoList.Count; i++)
             {
 
                 // CommonData.curQuesId is set before the lookups below read the question.
@@ -87,8 +86,10 @@ namespace ZalneVik.BLL.TDAL
                 QuesClass qC = QuesClassService.GetQuesClassInfoByClass(curPaper.qClass);
                 // A plan number missing from the class's available numbers is wrapped onto that
                 // list. For example, qNo 17 with 5 available numbers takes entry 17 % 5 = 2. An
-                // empty list would divide by zero.
-                if (!qC.qNoDataList.Contains(curPaper.qNo))
+                // empty list keeps the number, and a class with no record gets the placeholder (qNo 0).
+                if (qC == null)
+                    curPaper.qNo = 0;
+                else if (qC.qNoDataList.Count > 0 && !qC.qNoDataList.Contains(curPaper.qNo))
                 {
                     curPaper.qNo = qC.qNoDataList[curPaper.qNo % qC.qNoDataList.Count]; 
                 }
@@ -294,9 +295,9 @@ namespace ZalneVik.BLL.TDAL
 
         private string getFullMainFolder(CurPaper iPaper)
         {
-            // The folder is built on the display path. Doubled backslashes are collapsed further
-            // down.
-            string userPath = Models.CommonData.userShowPath + "\\";
+            // The folder is built on the user's real path. Doubled backslashes are collapsed
+            // further down.
+            string userPath = Models.CommonData.userTruePath + "\\";
             string fMainfolder ;
             string qSubPath = QuesClassService.GetQuesClassInfoByClass(iPaper.qClass).qSubPath.Trim();
 

@@ -709,6 +709,7 @@ namespace ValriNo
                 }
                 #endregion
             }
+            Array.Resize(ref curPara, j0);  // 去掉目录段落留下的空位
             if (pgphNodes.Count == 0)
             {
                 curPara = new Paragraph[1];

@@ -74,9 +74,9 @@ namespace Common.Tests
                 "_rels/.rels", string.Format(Rels, Rel("rId1", "officeDocument", "word/document.xml")),
                 "word/document.xml", "<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body>"
                 + "<w:p><w:r><w:instrText>HYPERLINK \\l \"_Toc1\"</w:instrText></w:r><w:r><w:t>目录项</w:t></w:r></w:p>"   // 目录段落不计入段落号
-                + "<w:p><w:r><w:t>计算机考试</w:t></w:r></w:p><w:p><w:r><w:t>第二段</w:t></w:r></w:p></w:body></w:document>");
-            List<string> r = Grade("W1", f, "1,5,EQ,PATX001,TEXT,段落1,计算机考试◎2,5,EQ,PATX002,TEXT,段落2,第二段");
-            Assert.Equal(new[] { "计算机考试", "第二段" }, r);
+                + "<w:p><w:r><w:t>计算机考试</w:t></w:r></w:p><w:p><w:r><w:t>第二段</w:t></w:r></w:p><w:sectPr/></w:body></w:document>");
+            List<string> r = Grade("W1", f, "1,5,EQ,PATX001,TEXT,段落1,计算机考试◎2,5,EQ,PATX002,TEXT,段落2,第二段◎3,5,EQ,PAGE001,PSCT,末段,2◎4,5,EQ,PATX003,TEXT,段落3,OVERPARA");
+            Assert.Equal(new[] { "计算机考试", "第二段", "2", "OVERPARA" }, r);   //目录段落不留空位：节的末段、超出的段落号
         }
 
         [Fact]

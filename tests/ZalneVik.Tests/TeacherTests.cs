@@ -164,6 +164,12 @@ namespace ZalneVik.Tests
             Assert.Equal("YESUNO", SysParaManager.GetJiaoSysValue("qiangzhi"));
             Assert.Equal("张明", new SysUserManager().GetUserByNo("20240101").userName);
             Assert.Equal("863170666", new SysUserManager().GetUserByNo("20249999").userNo);   // 名单外：FrmLogin 拒绝
+            try
+            {
+                Assert.Equal(1, new SysUserManager().AddUserFromExcel("'20249998','Mary O'Neil','高一(1)班','女',''"));   // 名单导入：名字带撇号、备注为空
+                Assert.Equal("Mary O'Neil", new SysUserManager().GetUserByNo("20249998").userName);
+            }
+            finally { new SysUserService().DelUserByNoList("20249998"); }
             Assert.Equal("NOREPEAT", SysParaManager.GetJiaoSysValue("repeat"));
             string memo = "h6login" + Guid.NewGuid().ToString("N");
             Assert.Equal(0, KaoshiManager.CheckRepeat("20240102"));

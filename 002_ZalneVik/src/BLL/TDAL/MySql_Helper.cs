@@ -204,17 +204,18 @@ namespace ZalneVik.BLL.TDAL
         }
         /// <summary>
         /// Takes a comma list with optional quotes, e.g. "'a', \"b\"" becomes values a and b, and
-        /// returns the parameter names for an in(...) list, e.g. "@no0,@no1". Each value is bound
-        /// as its own parameter in paramList, never placed in the SQL text. Empty items are skipped.
+        /// returns the parameter names for an in(...) or values(...) list, e.g. "@no0,@no1". Each
+        /// value is bound as its own parameter in paramList, never placed in the SQL text. Empty
+        /// items are skipped unless keepEmpty is set.
         /// </summary>
-        public static string InListParams(string noJson, string prefix, System.Collections.Generic.List<MySqlParameter> paramList)
+        public static string InListParams(string noJson, string prefix, System.Collections.Generic.List<MySqlParameter> paramList, bool keepEmpty = false)
         {
             System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
             string[] items = (noJson ?? "").Split(',');
             for (int i = 0; i < items.Length; i++)
             {
                 string item = items[i].Trim().Trim('\'', '"');
-                if (item.Length == 0) continue;
+                if (item.Length == 0 && !keepEmpty) continue;
                 string name = prefix + paramList.Count;
                 names.Add(name);
                 paramList.Add(new MySqlParameter(name, item));

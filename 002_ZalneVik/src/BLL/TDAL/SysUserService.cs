@@ -26,8 +26,9 @@ namespace ZalneVik.BLL.TDAL
         }
         public int AddUserFromExcel(string userdata)
         { 
-            string strSql = "INSERT INTO sysuser (userNo,userName,userClass,userSex,userMemo) VALUES ("+ userdata+")" ;
-            int iResult = MySql_Helper.Update(CommonData.conStringJiaoData, strSql, null);
+            List<MySqlParameter> parameters = new List<MySqlParameter>();
+            string strSql = "INSERT INTO sysuser (userNo,userName,userClass,userSex,userMemo) VALUES ("+ MySql_Helper.InListParams(userdata, "@u", parameters, true)+")" ;
+            int iResult = MySql_Helper.Update(CommonData.conStringJiaoData, strSql, parameters.ToArray());
             return iResult;
         }
 
